@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using CamDVR.Common;
+using Strings;
+
+namespace Bootstrap;
+
+internal partial class Bootstrapper
+{
+	public static void Launch(string[] args)
+	{
+		// Keeps one generation of log: the old backup is deleted, then the current log becomes the
+		// backup before the first write.
+		string path = Application.StartupPath + "\\last_errors.log";
+		string path2 = Application.StartupPath + "\\last_errors.log.old";
+		if (File.Exists(path))
+		{
+			if (File.Exists(path2))
+			{
+				File.Delete(path2);
+			}
+			File.Move(path, path2);
+		}
+		ErrorLog.log(StringTable.StringValue01, ErrorLog.Level.Fail | ErrorLog.Level.Success | ErrorLog.Level.Info);
+		try
+		{
+			// Handlers are attached before Application.Run so errors on the UI thread and on other
+			// threads are caught from the start.
+			Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
+			AppDomain currentDomain = AppDomain.CurrentDomain;
+			currentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(StringTable.StringValue03 + ex.StackTrace);
+		}
+		// Must run before any form is created, otherwise visual styles and text rendering defaults
+		// do not apply.
+		Application.EnableVisualStyles();
+		Application.SetCompatibleTextRenderingDefault(false);
+		Application.Run(new MainForm());
+	}
+}

@@ -1,0 +1,32 @@
+using System.Windows.Forms;
+
+namespace CamDVR.Controls
+{
+    public partial class Set3 : Set_Base
+    {
+        #region attributes
+
+        /// <summary>
+        /// Three slots in two table layout panels.
+        /// </summary>
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
+        private Slot slot1;
+        private Slot slot2;
+        private Slot slot3;
+
+        #endregion
+
+        #region konstruktor
+
+        /// <summary>
+        /// Builds the layout in InitializeComponent.
+        /// </summary>
+        public Set3()
+        {
+            this.InitializeComponent();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace CamDVR.Rendering
+{
+	/// <summary>
+	/// Base renderer for tool strips. Derived themes choose the two colors that the background
+	/// painting uses.
+	/// </summary>
+	internal class ThemedToolStripRenderer : System.Windows.Forms.ToolStripProfessionalRenderer
+	{
+		/// <summary>
+		/// Start color of the background. Subclasses set it, and with colorEnd it forms the pair
+		/// used to paint the background.
+		/// </summary>
+		protected System.Drawing.Color colorBegin;
+
+		protected System.Drawing.Color colorEnd;
+
+		// Methods
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void OnRenderToolStripBackground(System.Windows.Forms.ToolStripRenderEventArgs e)
+		{
+
+		}
+
+	}
+}

@@ -1,0 +1,113 @@
+using LordaVo.Controls;
+using LordaVo.Debugging;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LordaVo.Tools
+{
+	/// <summary>
+	/// Static helpers for monitor sizes and for converting points between screen and desktop
+	/// coordinates.
+	/// </summary>
+	public class MyScreen
+	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public MyScreen()
+		{
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static Size PrimayScreenSize()
+		{
+			return default(Size);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static Screen GetSecondaryScreen()
+		{
+			return null;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static bool IsMultiMonitor()
+		{
+			return false;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static bool IsPrimaryFirst()
+		{
+			return false;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static Point CheckPoint(Point p)
+		{
+			return default(Point);
+		}
+
+		/// <summary>
+		/// Takes the form to be fitted to the screen area.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static void SizeAnpassen(Form f)
+		{
+			
+		}
+
+		public static System.Drawing.Size AllSize
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return default(System.Drawing.Size);
+			}
+		}
+
+		/// <summary>
+		/// The argument is a monitor number. Its range is bounded by CntMonitors.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static Size SizeMonitor(int nr)
+		{
+			return default(Size);
+		}
+
+		public static int CntMonitors
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return 0;
+			}
+		}
+
+		/// <summary>
+		/// Exposed as a byte array, so each monitor index held in it is limited to 0 to 255.
+		/// </summary>
+		public static byte[] Order
+		{
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			get
+			{
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// The inverse of ScreenPos2ActiveDesktop. A point converted one way and then back should
+		/// be unchanged.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static Point ActiveDesktopPos2Screen(Point p)
+		{
+			return default(Point);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static Point ScreenPos2ActiveDesktop(Point p)
+		{
+			return default(Point);
+		}
+	}
+}
