@@ -24,4 +24,26 @@ public partial class DataEncryption
 		byte[] inputBytes = Convert.FromBase64String(InputText);
 		return encoding.GetString(DecryptIt(rijndael, inputBytes, passwordBytes));
 	}
+	/// <summary>
+	/// Key and IV are derived from the password, so DecryptIt with the same password reverses
+	/// EncryptIt.
+	/// </summary>
+	private static byte[] EncryptIt(RijndaelManaged alg, byte[] input, byte[] password)
+	{
+		SetKey(alg, password);
+		using (ICryptoTransform t = alg.CreateEncryptor())
+			return t.TransformFinalBlock(input, 0, input.Length);
+	}
+	private static byte[] DecryptIt(RijndaelManaged alg, byte[] input, byte[] password)
+	{
+		SetKey(alg, password);
+		using (ICryptoTransform t = alg.CreateDecryptor())
+			return t.TransformFinalBlock(input, 0, input.Length);
+	}
+	private static void SetKey(RijndaelManaged alg, byte[] password)
+	{
+		Rfc2898DeriveBytes pdb = new Rfc2898DeriveBytes(password, Encoding.ASCII.GetBytes("DataEncryption"), 1000);
+		alg.Key = pdb.GetBytes(32);
+		alg.IV = pdb.GetBytes(16);
+	}
 }

@@ -9,6 +9,12 @@ namespace Bootstrap;
 
 internal partial class Bootstrapper
 {
+	[STAThread]
+	static void Main(string[] args)
+	{
+		Launch(args);
+	}
+
 	public static void Launch(string[] args)
 	{
 		// Keeps one generation of log: the old backup is deleted, then the current log becomes the
@@ -40,6 +46,19 @@ internal partial class Bootstrapper
 		// do not apply.
 		Application.EnableVisualStyles();
 		Application.SetCompatibleTextRenderingDefault(false);
-		Application.Run(new MainForm());
+		Application.Run(new CamDVR_RC.MainForm(args));
+	}
+
+	static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+	{
+		ErrorLog.log(e.Exception.ToString(), ErrorLog.Level.Fail);
+		LordaVo.Controls.msg_e.Show(e.Exception, "Error", StringTable.StringValue03);
+	}
+
+	static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
+	{
+		ErrorLog.log(e.ExceptionObject.ToString(), ErrorLog.Level.Fail);
+		if (e.ExceptionObject is Exception)
+			LordaVo.Controls.msg_e.Show((Exception)e.ExceptionObject, "Error", StringTable.StringValue03);
 	}
 }

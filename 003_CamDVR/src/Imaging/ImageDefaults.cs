@@ -11,7 +11,6 @@ using CamDVR.Cameras;
 using CamDVR.Common;
 using System.Runtime.InteropServices.ComTypes;
 using LordaVo.Info;
-using LordaVo.Bitmap;
 using Startup2;
 
 namespace Imaging

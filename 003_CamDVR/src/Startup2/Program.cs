@@ -36,8 +36,27 @@ namespace Startup2
         #endregion
 
         #region set mutex
-        public Program(CamDVR_RC.MainForm mainForm, String[] args)
+        public enum PropertyOptions_EnableDisable
         {
+            Enable,
+            Disable
+        }
+
+        public Program(CamDVR_RC.MainForm mainForm, String[] args)
+            : this(mainForm, PropertyOptions_EnableDisable.Enable)
+        {
+        }
+
+        /// <summary>
+        /// With Enable the settings are read again from the user's configuration.
+        /// </summary>
+        public Program(CamDVR_RC.MainForm mainForm, PropertyOptions_EnableDisable properties)
+        {
+            if (properties == PropertyOptions_EnableDisable.Enable)
+                CamDVR_RC.Properties.Settings.Default.Reload();
+            MainWindow = mainForm;
+            Cameras.SetCameras(new System.Collections.ArrayList());
+            isRunning = true;
         }
         #endregion
 
@@ -51,6 +70,9 @@ namespace Startup2
 
         protected override void DisposeManaged()
         {
+            isRunning = false;
+            Cameras.Clear();
+            MainWindow = null;
         }
         #endregion
         #endregion

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
 using LordaVo.IO;
 using System.Drawing;
 using System.Xml;
@@ -6,10 +9,10 @@ using CamDVR.Tools;
 using LordaVo.Tools;
 using LordaVo.BitmapHelper;
 using CamDVR.Common;
-using CamDVR.Managers;
 using CamDVR.Actions;
 using LordaVo.Controls;
-using CamDVR.HelperBox;
+using LordaVo.Controls.Base;
+using LordaVo.Network;
 
 namespace CamDVR.Cameras
 {
@@ -86,23 +89,172 @@ namespace CamDVR.Cameras
 
 		public int CameraNr;
 
+		private Thread m_Thread;
+
+		/// <summary>
+		/// Defaults for new cameras, saved with the layout.
+		/// </summary>
+		public static int DefaultQuality = 75;
+
+		public static int DefaultReceivingInterval_ms = 500;
+
+		public static Size DefaultResolution = new Size(640, 480);
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Camera_Base()
 		{
-
+			lockThis = new object();
+			m_Guid = Guid.NewGuid();
+			m_Name = "";
+			m_Filename = "";
+			m_Model = GetType().Name;
+			m_Resolution = DefaultResolution;
+			Quality = DefaultQuality;
+			ReceivingInterval_ms = DefaultReceivingInterval_ms;
+			AktBitmap = new MyThreadSaveBitmapDispose();
+			m_LastTime = new TTime();
+			m_IntervalTime = new TTime();
+			m_PictureBox = new MyPictureBox();
+			order = new CameraOrder(this);
+			mCapture = new Action_Capture(this);
 		}
+
+		public CameraOrder order { get; private set; }
+
+		/// <summary>
+		/// Text of the camera in its slot, the slot ID ("page,slot").
+		/// </summary>
+		public string Text { get; set; }
+
+		public Size Resolution
+		{
+			get { lock (lockThis) return m_Resolution; }
+			set { lock (lockThis) m_Resolution = value; }
+		}
+
+		/// <summary>
+		/// True while the worker thread receives frames.
+		/// </summary>
+		public bool active
+		{
+			get { return m_Running; }
+		}
+
+		/// <summary>
+		/// Starts the worker thread, which asks for a frame every ReceivingInterval_ms.
+		/// </summary>
+		public void Activate()
+		{
+			lock (lockThis)
+			{
+				if (m_Running)
+					return;
+				m_Running = true;
+				m_Thread = new Thread(new ThreadStart(Work));
+				m_Thread.IsBackground = true;
+				m_Thread.Name = "Camera " + CameraNr;
+				m_Thread.Start();
+			}
+		}
+
+		public void Deaktivate()
+		{
+			StopThread();
+		}
+
+		public void StopThread()
+		{
+			Thread th;
+			lock (lockThis)
+			{
+				m_Running = false;
+				th = m_Thread;
+				m_Thread = null;
+			}
+			if (th != null && th != Thread.CurrentThread)
+				th.Join(2000);
+		}
+
+		public static void ShowCameraConfig(Camera_Base camera, bool modal)
+		{
+			CamDVR_RC.Forms.Camera_Settings dlg = new CamDVR_RC.Forms.Camera_Settings();
+			dlg.Camera = camera;
+			if (modal)
+				dlg.ShowDialog();
+			else
+				dlg.Show();
+		}
+
+		#region settings
+		/// <summary>
+		/// The defaults for new cameras, for saving.
+		/// </summary>
+		public static List<PropertyEntry> FileRead_Settings
+		{
+			get { return FileWrite_Settings("", null); }
+		}
+
+		/// <summary>
+		/// The defaults for new cameras with the setters that take their saved text; the names
+		/// begin with prefix.
+		/// </summary>
+		public static List<PropertyEntry> FileWrite_Settings(string prefix, XmlNode node)
+		{
+			prefix = prefix ?? "";
+			List<PropertyEntry> list = new List<PropertyEntry>();
+			list.Add(new PropertyEntry(prefix + "DefaultQuality", DefaultQuality, v => DefaultQuality = Convert.ToInt32(v)));
+			list.Add(new PropertyEntry(prefix + "DefaultReceivingInterval_ms", DefaultReceivingInterval_ms, v => DefaultReceivingInterval_ms = Convert.ToInt32(v)));
+			list.Add(new PropertyEntry(prefix + "DefaultResolution", SizeToString(DefaultResolution), v => DefaultResolution = SizeFromString(v)));
+			return list;
+		}
+
+		/// <summary>
+		/// The settings of this camera, for saving.
+		/// </summary>
+		public List<PropertyEntry> FileRead_CamSettings
+		{
+			get { return FileWrite_CamSettings("", null); }
+		}
+
+		/// <summary>
+		/// The settings of this camera with the setters that take their saved text.
+		/// </summary>
+		public List<PropertyEntry> FileWrite_CamSettings(string prefix, XmlNode node)
+		{
+			prefix = prefix ?? "";
+			List<PropertyEntry> list = new List<PropertyEntry>();
+			list.Add(new PropertyEntry(prefix + "Name", Name, v => Name = v));
+			list.Add(new PropertyEntry(prefix + "CameraNr", CameraNr, v => CameraNr = Convert.ToInt32(v)));
+			list.Add(new PropertyEntry(prefix + "ChannelNr", ChannelNr, v => ChannelNr = Convert.ToInt32(v)));
+			list.Add(new PropertyEntry(prefix + "Quality", Quality, v => Quality = Convert.ToInt32(v)));
+			list.Add(new PropertyEntry(prefix + "ReceivingInterval_ms", ReceivingInterval_ms, v => ReceivingInterval_ms = Convert.ToInt32(v)));
+			list.Add(new PropertyEntry(prefix + "Resolution", SizeToString(Resolution), v => Resolution = SizeFromString(v)));
+			return list;
+		}
+
+		private static string SizeToString(Size s)
+		{
+			return s.Width + "x" + s.Height;
+		}
+
+		private static Size SizeFromString(string s)
+		{
+			string[] parts = s.Split('x');
+			return new Size(Convert.ToInt32(parts[0]), Convert.ToInt32(parts[1]));
+		}
+		#endregion
 
 		public MyPictureBox PictureBox
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return m_PictureBox;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-
+				m_PictureBox = value;
 			}
 		}
 
@@ -112,46 +264,79 @@ namespace CamDVR.Cameras
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return m_Name;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-
+				m_Name = value ?? "";
 			}
 		}
 
+		/// <summary>
+		/// The name, or "Camera" and the number for a camera without one.
+		/// </summary>
 		public string DisplayName
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return m_Name != "" ? m_Name : "Camera " + CameraNr;
 			}
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void ResetState()
 		{
-
+			m_LastSize = Size.Empty;
+			AktBitmap.TheValue = null;
 		}
 
+		/// <summary>
+		/// The worker thread: asks for a frame every ReceivingInterval_ms while the camera runs.
+		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Work()
 		{
-
+			while (m_Running)
+			{
+				if (m_IntervalTime.TimeEndMSEC((ulong)Math.Max(ReceivingInterval_ms, 1)))
+					BildEmpfangen();
+				Thread.Sleep(10);
+			}
 		}
 
+		/// <summary>
+		/// Shows the frame in the picture box, on the box's own thread; the frame belongs to the box
+		/// afterwards.
+		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Action_Preview(Bitmap bmp)
 		{
-
+			MyPictureBox box = m_PictureBox;
+			if (box == null || box.IsDisposed || !box.IsHandleCreated || !box.DoUpdateScreen)
+			{
+				bmp.Dispose();
+				return;
+			}
+			box.BeginInvoke(new MethodInvoker(delegate
+			{
+				Image old = box.Image;
+				box.Image = bmp;
+				if (old != null)
+					old.Dispose();
+			}));
 		}
 
+		/// <summary>
+		/// Fetches one frame from the server and hands it on.
+		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void BildEmpfangen()
 		{
-
+			Bitmap bmp = MyRemotingClient.GetBitmap(Quality, CameraNr, Resolution);
+			if (bmp != null)
+				BitmapArrived(bmp);
 		}
 
 		/// <summary>
@@ -160,7 +345,13 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void BitmapArrivedSimulieren()
 		{
-
+			Bitmap bmp = new Bitmap(Resolution.Width, Resolution.Height);
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				g.Clear(Color.DarkBlue);
+				g.DrawString(DisplayName + " " + DateTime.Now.ToLongTimeString(), SystemFonts.DefaultFont, Brushes.White, 4, 4);
+			}
+			BitmapArrived(bmp);
 		}
 
 		/// <summary>
@@ -169,13 +360,24 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void BitmapArrived(Bitmap bmp)
 		{
-
+			m_LastSize = bmp.Size;
+			m_LastTime.Start();
+			AktBitmap.TheValue = bmp;
+			if (order.PreviewOn)
+				Action_Preview(AktBitmap.GetBitmapCopy());
+			if (order.HistoryOn)
+				Capture();
 		}
 
+		/// <summary>
+		/// Saves the latest frame through the capture action.
+		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Capture()
 		{
-			
+			Bitmap bmp = AktBitmap.GetBitmapCopy();
+			if (bmp != null)
+				mCapture.Start(bmp);
 		}
 
 		public string Filename
@@ -183,12 +385,12 @@ namespace CamDVR.Cameras
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return m_Filename;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-
+				m_Filename = value;
 			}
 		}
 
@@ -197,19 +399,22 @@ namespace CamDVR.Cameras
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return true;
+				return m_Running;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-
+				if (value)
+					Activate();
+				else
+					StopThread();
 			}
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public string CameraModelToString()
 		{
-			return null;
+			return m_Model;
 		}
 
 
@@ -219,12 +424,20 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Save(MyXML xml)
 		{
-			
+			xml.AddElement(GetType().Name);
+			xml.AddNode(null, "Settings", FileRead_CamSettings, "");
+			mCapture.Save(xml);
+			xml.EndElement();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Load(XmlNode m_doc)
 		{
+			XmlNode settings = m_doc.SelectSingleNode("Settings");
+			if (settings == null)
+				return false;
+			SetControl.SetProperties(FileWrite_CamSettings(null, settings), true, settings);
+			mCapture.Load(m_doc);
 			return true;
 		}
 
@@ -234,7 +447,8 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void DisposeManaged()
 		{
-
+			StopThread();
+			AktBitmap.Dispose();
 		}
 	}
 }

@@ -17,12 +17,40 @@ namespace CamDVR.Common
         {
         }
 
+        /// <summary>
+        /// True until the object is disposed.
+        /// </summary>
+        public bool IsSet
+        {
+            get { return !disposed; }
+        }
+
         public void Dispose()
         {
+            Dispose(true);
+        }
+
+        /// <summary>
+        /// With disposing false only the unmanaged part is released.
+        /// </summary>
+        public void Dispose(bool disposing)
+        {
+            if (disposing)
+                DisposeInternal();
+            else if (!disposed)
+            {
+                disposed = true;
+                DisposeUnmanaged();
+            }
         }
 
         private void DisposeInternal()
         {
+            if (disposed)
+                return;
+            disposed = true;
+            DisposeManaged();
+            DisposeUnmanaged();
         }
 
         protected virtual void DisposeUnmanaged()

@@ -31,6 +31,8 @@ namespace CamDVR.Controls
 		public Set2()
 		{
 			InitializeComponent();
+			Slots.Add(slotPort);
+			Slots.Add(slotConnection);
 			// The name combines the plugin id and a class suffix, so it must stay unique among
 			// settings panels.
 			Name = "set_" + CamDVR_VN_Class.PLUGIN_ID_CAPTURE_DSHOW_VID_RECEIVER_CLASSIC + "_class_6";

@@ -20,11 +20,15 @@ namespace CamDVR.Controls
         #region konstruktor
 
         /// <summary>
-        /// Builds the layout in InitializeComponent.
+        /// Builds the layout in InitializeComponent; the slots are numbered top to bottom, left to right.
         /// </summary>
         public Set3()
         {
             this.InitializeComponent();
+
+            Slots.Add(slot1);
+            Slots.Add(slot2);
+            Slots.Add(slot3);
         }
 
         #endregion

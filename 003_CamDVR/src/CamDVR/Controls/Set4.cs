@@ -39,6 +39,9 @@ namespace CamDVR.Controls
 		public Set4()
 		{
 			InitializeComponent();
+			Slots.Add(slotPort);
+			Slots.Add(slotRespawn);
+			Slots.Add(slotRestart);
 			// The plugin id and "_class_7" suffix together form the panel name, which also becomes
 			// its Text.
 			Name = "set_" + CamDVR_VN_Class.PLUGIN_ID_VIDEOSEQUENZ_OUT_VIDSND_JPGMOTION_CLASSIC + "_class_7";

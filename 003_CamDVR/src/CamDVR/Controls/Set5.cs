@@ -31,6 +31,10 @@ namespace CamDVR.Controls
 		public Set5()
 		{
 			InitializeComponent();
+			Slots.Add(slot1);
+			Slots.Add(slot2);
+			Slots.Add(slot3);
+			Slots.Add(slot4);
 			Name = "set_" + CamDVR_VN_Class.PLUGIN_ID_VIDEOSEQUENZ_OUT_VIDSND_JPGMOTION_CLASSIC + "_class_12";
 			Text = Name;
 			// Parameters are added before InitializeSlots, unlike Set2 and Set4, so the parameter

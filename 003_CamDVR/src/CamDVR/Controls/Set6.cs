@@ -32,6 +32,13 @@ namespace CamDVR.Controls
         public Set6()
         {
             this.InitializeComponent();
+
+            Slots.Add(slot1);
+            Slots.Add(slot2);
+            Slots.Add(slot3);
+            Slots.Add(slot4);
+            Slots.Add(slot5);
+            Slots.Add(slot6);
         }
 
         #endregion

@@ -45,6 +45,14 @@ namespace CamDVR.Controls
 		public Set7()
 		{
 			InitializeComponent();
+			Slots.Add(slot1);
+			Slots.Add(slot2);
+			Slots.Add(slot3);
+			Slots.Add(slot4);
+			Slots.Add(slot5);
+			Slots.Add(slot6);
+			Slots.Add(slot7);
+			Slots.Add(slot8);
 			Name = "set_" + CamDVR_VN_Class.PLUGIN_ID_VIDEOSEQUENZ_OUT_VIDSND_JPGMOTION_CLASSIC + "_class_11";
 			Text = Name;
 			// Parameters are added before the slots are built; this panel differs from Set5 only

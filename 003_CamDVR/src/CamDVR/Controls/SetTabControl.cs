@@ -21,6 +21,11 @@ namespace CamDVR.Controls
         private Slot _ChangeSlot1;
         private Slot _ChangeSlot2;
         private IContainer components;
+
+        /// <summary>
+        /// Raised with the page and its former index after RemoveActivePage took it out.
+        /// </summary>
+        public event Action<SetPage, int> PageRemoved;
         #endregion
 
         #region Constructor
@@ -29,6 +34,16 @@ namespace CamDVR.Controls
         {
             this.MouseUp += new MouseEventHandler((sender, e) => TabWechsel(e.Location));
             this.MouseMove += new MouseEventHandler(SetTabControl_MouseMove);
+            this.MouseClick += new MouseEventHandler(TabControl_MiddleClick);
+            this.MouseClick += new MouseEventHandler(TabControl_RightClick);
+        }
+
+        /// <summary>
+        /// The main window, which keeps the cam positions and the changelog.
+        /// </summary>
+        private CamDVR_RC.MainForm MainForm
+        {
+            get { return CamDVR_RC.Globals.Globals.TheForm; }
         }
 
         #endregion
@@ -182,8 +197,11 @@ namespace CamDVR.Controls
         public void RemoveActivePage()
         {
             int lst = SelectedIndex;
+            SetPage removed = (SetPage) TabPages[SelectedIndex];
 
             ((SetPage) TabPages[SelectedIndex]).DelPage();
+            if ( PageRemoved != null )
+                PageRemoved(removed, lst);
             // Keeps at least one page, so ActivePage and ActiveSet keep something to refer to.
             if ( CntTabPages == 0 )
             {
@@ -238,13 +256,23 @@ namespace CamDVR.Controls
             if ( TabCount == 0 )
                 return null;
 
-            // Never returns a camera: every path yields null.
+            // Selects slot slot_nr on page page_nr and returns its camera, if it has the name
+            // cameraname (null: any name).
             for ( int i = 0; i < TabCount; i++ )
             {
                 // Look for the correct page-nr (swap nr(here) with c.Plane.Name, when Plane.ID's are be assigned.
                 if ( ((SetPage) TabPages[i]).PageNummer != page_nr )
                     continue;
 
+                List<Slot> slots = ((SetPage) TabPages[i]).Set.Slots;
+                if ( slot_nr < 0 || slot_nr >= slots.Count )
+                    return null;
+                SelectedIndex = i;
+                DeselectAllSlots(slots[slot_nr]);
+                slots[slot_nr].MarkAsSelected = true;
+                Camera_Base c = slots[slot_nr].GetCam();
+                if ( c != null && (cameraname == null || c.Name == cameraname) )
+                    return c;
                 return null;
             }
             return null;
@@ -267,12 +295,44 @@ namespace CamDVR.Controls
         public List<Slot> GetSlots()
         {
             List<Slot> output = new List<Slot>();
-
+            foreach ( SetPage sp in TabPages )
+                output.AddRange(sp.Set.Slots);
             return output;
         }
         #endregion
 
         #region Save & Load
+
+        /// <summary>
+        /// Writes every page, with its set and cameras, into the element "Camera".
+        /// </summary>
+        public void FileWrite_SlotSets(MyXML xml)
+        {
+            xml.AddElement("Camera");
+            foreach ( SetPage sp in TabPages )
+                sp.Save(xml);
+            xml.EndElement();
+        }
+
+        public void FileRead_SlotSets(MyXML xml)
+        {
+            foreach ( XmlNode node in xml.GiveNodeAndElements("Camera") )
+                FileRead_Page(node);
+        }
+
+        /// <summary>
+        /// Loads the page node into the page of the same position, which is added if missing.
+        /// </summary>
+        public void FileRead_Page(XmlNode node)
+        {
+            int i = 0;
+            for ( XmlNode n = node.PreviousSibling; n != null; n = n.PreviousSibling )
+                if ( n is XmlElement )
+                    i++;
+            while ( CntTabPages <= i )
+                AddPage();
+            ((SetPage) TabPages[i]).Load(node);
+        }
 
         public void Save(string filename)
         {
@@ -306,9 +366,9 @@ namespace CamDVR.Controls
 
             foreach ( XmlNode node in xml.GiveNodeAndElements(null) )
             {
-                if ( node.Name == "*" )
+                if ( XmlConvert.DecodeName(node.Name) == "*" )
                     MainForm.RemotingPositions = xml.GetContent(node);
-                if ( node.Name == "/*" )
+                if ( XmlConvert.DecodeName(node.Name) == "/*" )
                     MainForm.ChangelogDisplay.Settings = xml.GetContent(node);
             }
 

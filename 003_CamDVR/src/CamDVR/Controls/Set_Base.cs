@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using CamDVR.Cameras;
+using CamDVR.Common;
+using CamDVR.Controls.Slot_Sets;
 using LordaVo.Controls;
 using LordaVo.IO;
 using LordaVo.Tools;
@@ -83,6 +85,48 @@ namespace CamDVR.Controls
         {
             get { return _Slots.Count; }
         }
+
+        /// <summary>
+        /// The page that shows this set.
+        /// </summary>
+        public new SetPage Parent
+        {
+            get { return base.Parent as SetPage; }
+            set { base.Parent = value; }
+        }
+
+        public SetPage ActivePage
+        {
+            get { return Parent; }
+        }
+
+        /// <summary>
+        /// The name of the monitor the set is shown on.
+        /// </summary>
+        public string Monitorname
+        {
+            get { return Screen.FromControl(this).DeviceName; }
+        }
+
+        /// <summary>
+        /// The cameras in the set's slots, in slot order.
+        /// </summary>
+        public IEnumerable<Camera_Base> Frameset
+        {
+            get
+            {
+                List<Camera_Base> list = new List<Camera_Base>();
+                foreach ( Slot s in Slots )
+                    if ( s.GetCam() != null )
+                        list.Add(s.GetCam());
+                return list;
+            }
+        }
+
+        /// <summary>
+        /// The set's parameters and the value types of its slots.
+        /// </summary>
+        public SetValue Value { get; private set; } = new SetValue();
         #endregion
 
         #region Slots
@@ -187,7 +231,7 @@ namespace CamDVR.Controls
                         RemotingTypeStruct.CreateBase(RemotingTypeStruct.GetType(cameratype), null);
                         // Hier wird die Kamera erstellt!
                     if ( node != null )
-                        SetControl.SetProperties(cd.FileWrite_Settings(null, node), true, node);
+                        SetControl.SetProperties(cd.FileWrite_CamSettings(null, node), true, node);
                     // The slot ID becomes the camera's text, and SetCam also updates the remote
                     // camera.
                     cd.Text = slotID;
@@ -208,9 +252,10 @@ namespace CamDVR.Controls
             // an empty slot before the last camera would make GetCam() null here.
             for ( int ii = 0; ii < CntCameras; ii++ )
             {
-                xml.AddNode(null, "Snap", Slots[ii].Text, "Slot-ID_Prop");
-                xml.AddNode("Snap[" + ii + "]", Slots[ii].GetCam().GetType().Name,
-                            Slots[ii].GetCam().FileRead_Settings, "");
+                xml.AddNode(null, "Snap", Slots[ii].SlotID, "Slot-ID_Prop");
+                // Snap[0] holds the count, so the slot nodes start at Snap[1].
+                xml.AddNode("Snap[" + (ii + 1) + "]", Slots[ii].GetCam().GetType().Name,
+                            Slots[ii].GetCam().FileRead_CamSettings, "");
             }
         }
 
@@ -221,7 +266,7 @@ namespace CamDVR.Controls
                 XmlNodeList nl2 = nl1[0].SelectNodes("*");
                 // Reads the count from the first "Snap" node and connects that many free slots,
                 // passing no camera.
-                int cnt = Convert.ToInt32(node.SelectNodes("Snap")[0].Value);
+                int cnt = Convert.ToInt32(node.SelectNodes("Snap")[0].InnerText);
                 for ( int iii = 0; iii < cnt; iii++ )
                 {
                     // Throws if the set runs out of free slots before the count is reached.

@@ -39,8 +39,16 @@ namespace CamDVR.Controls
         public bool IsSelected;
 
         private Cameras.Camera_Base l_camera;
-        public Set_Base Parent;
         public int SlotNumber;
+
+        /// <summary>
+        /// Called when the slot or its command button is clicked with the left mouse button.
+        /// </summary>
+        public delegate void ClickHandler(object sender, EventArgs e);
+        public ClickHandler Command_Click;
+
+        private bool m_MarkAsSelected;
+        private Control m_Control;
 
         private MouseButtons MouseKeyHold = MouseButtons.None;
 
@@ -65,6 +73,70 @@ namespace CamDVR.Controls
             set
             {
                 this.l_camera = value;
+            }
+        }
+
+        /// <summary>
+        /// The set that holds this slot, found through the controls that contain it.
+        /// </summary>
+        public new Set_Base Parent
+        {
+            get
+            {
+                Control c = base.Parent;
+                while (c != null && !(c is Set_Base))
+                    c = c.Parent;
+                return (Set_Base)c;
+            }
+        }
+
+        /// <summary>
+        /// The text on the slot's label.
+        /// </summary>
+        public override string Text
+        {
+            get { return this.toolStripLabel1.Text; }
+            set { this.toolStripLabel1.Text = value; }
+        }
+
+        /// <summary>
+        /// The state of the slot's camera, empty without a camera.
+        /// </summary>
+        public string Status
+        {
+            get
+            {
+                if (TheCamera == null)
+                    return "";
+                return TheCamera.DisplayName + (TheCamera.active ? " aktiv" : " inaktiv");
+            }
+        }
+
+        /// <summary>
+        /// "page,slot": the page number of the set's page and the slot's index in the set.
+        /// </summary>
+        public string SlotID
+        {
+            get
+            {
+                Set_Base set = this.Parent;
+                if (set == null)
+                    return "";
+                int page = set.Parent == null ? 0 : set.Parent.PageNummer;
+                return page + "," + set.Slots.IndexOf(this);
+            }
+        }
+
+        /// <summary>
+        /// The slot marked as the active one of its set.
+        /// </summary>
+        public bool MarkAsSelected
+        {
+            get { return m_MarkAsSelected; }
+            set
+            {
+                m_MarkAsSelected = value;
+                this.BackColor = value ? System.Drawing.SystemColors.Highlight : System.Drawing.SystemColors.Control;
             }
         }
 
@@ -96,8 +168,76 @@ namespace CamDVR.Controls
             MyPictureBox.LoadImage();
         }
 
+        /// <summary>
+        /// Highlights the slot's tool strip while the mouse is over it.
+        /// </summary>
         public void DoSelect(bool select)
         {
+            this.IsSelected = select;
+            this.SetToolStrip(this.toolStrip);
+        }
+
+        /// <summary>
+        /// SlotID as a number: page * 100 + slot.
+        /// </summary>
+        public int SlotID_ConvertToInt()
+        {
+            string[] parts = SlotID.Split(',');
+            return Convert.ToInt32(parts[0]) * 100 + Convert.ToInt32(parts[1]);
+        }
+
+        public Cameras.Camera_Base GetCam()
+        {
+            return TheCamera;
+        }
+
+        /// <summary>
+        /// Shows the camera's picture box in this slot and starts the camera's worker; null empties
+        /// the slot. A camera moved here from another slot takes its picture box along.
+        /// </summary>
+        public void SetCam(Cameras.Camera_Base cam)
+        {
+            if (TheCamera != null && TheCamera.PictureBox != null && TheCamera.PictureBox.Parent == this)
+                this.Controls.Remove(TheCamera.PictureBox);
+            TheCamera = cam;
+            this.pictureBox.Visible = cam == null;
+            if (cam != null)
+            {
+                this.InitPictureBox();
+                cam.PictureBox.BringToFront();
+                cam.Activate();
+                this.Text = cam.DisplayName;
+            }
+            this.RefreshToolStrip();
+        }
+
+        /// <summary>
+        /// Takes the camera out of the slot; the camera itself is left running for its new slot.
+        /// </summary>
+        public void ClearSlot()
+        {
+            SetCam(null);
+        }
+
+        public void AddContextMenu(ToolStripMenuItem item)
+        {
+            this.cameraContextMenu.Items.Add(item);
+        }
+
+        /// <summary>
+        /// Hosts a camera control in the slot in place of the one shown before.
+        /// </summary>
+        public void SetControl(Control c)
+        {
+            if (m_Control != null)
+            {
+                this.Controls.Remove(m_Control);
+                m_Control.Dispose();
+            }
+            m_Control = c;
+            c.Dock = DockStyle.Fill;
+            this.Controls.Add(c);
+            c.BringToFront();
         }
         #endregion
 
@@ -154,6 +294,8 @@ namespace CamDVR.Controls
 
         private void slot_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            if (MouseKeyHold == MouseButtons.Left && Command_Click != null)
+                Command_Click(this, e);
             MouseKeyHold = MouseButtons.None;
         }
        
@@ -295,6 +437,7 @@ namespace CamDVR.Controls
             this.ButtonEinrastenScheduler(schedulerOn);
             this.ButtonEinrastenDetector(detectorOn);
             this.ButtonEinrastenPreview(previewOn);
+            this.toolStripLabel2.Text = this.Status;
         }
         #endregion
 
@@ -343,7 +486,7 @@ namespace CamDVR.Controls
             {
                 foreach (Set_Base rtSetBase in this.Parent.Parent.List_SetPanels)
                 {
-                    foreach (Slot slot in rtSetBase.List_Slots)
+                    foreach (Slot slot in rtSetBase.Slots)
                     {
                         if (slot != this && slot.TheCamera != null)
                         {
@@ -388,7 +531,7 @@ namespace CamDVR.Controls
             {
                 foreach (Set_Base rtSetBase in this.Parent.Parent.List_SetPanels)
                 {
-                    foreach (Slot slot in rtSetBase.List_Slots)
+                    foreach (Slot slot in rtSetBase.Slots)
                     {
                         if (slot != this && slot.TheCamera != null)
                         {
@@ -438,7 +581,7 @@ namespace CamDVR.Controls
             {
                 foreach (Set_Base rtSetBase in this.Parent.Parent.List_SetPanels)
                 {
-                    foreach (Slot slot in rtSetBase.List_Slots)
+                    foreach (Slot slot in rtSetBase.Slots)
                     {
                         if (slot != this && slot.TheCamera != null)
                         {
@@ -477,7 +620,7 @@ namespace CamDVR.Controls
             {
                 foreach (Set_Base rtSetBase in this.Parent.Parent.List_SetPanels)
                 {
-                    foreach (Slot slot in rtSetBase.List_Slots)
+                    foreach (Slot slot in rtSetBase.Slots)
                     {
                         if (slot != this && slot.TheCamera != null)
                         {

@@ -1,4 +1,3 @@
-using CamDVR.HelperBox;
 using LordaVo.BitmapHelper;
 using LordaVo.Tools;
 using System.Drawing;

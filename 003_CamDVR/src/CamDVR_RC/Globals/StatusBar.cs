@@ -69,6 +69,18 @@ namespace CamDVR_RC.Globals
 			}
 		}
 
+		/// <summary>
+		/// Redraws the strip every Duration milliseconds while it is set.
+		/// </summary>
+		private static void Update()
+		{
+			while (strip != null && !strip.IsDisposed)
+			{
+				strip.Invoke(new MethodInvoker(strip.Refresh));
+				Thread.Sleep((int)duration);
+			}
+		}
+
 		public static void DoStrip()
 		{
 			if (strip == null)

@@ -1,5 +1,4 @@
 using LordaVo.Controls;
-using LordaVo.Debugging;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -40,7 +40,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public bool IsReset()
 		{
-			return true;
+			return secondTime == 0;
 		}
 
 
@@ -50,6 +50,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public void Reset()
 		{
+			secondTime = 0;
 		}
 
 
@@ -58,7 +59,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public void ForceTimeOut()
 		{
-			
+			secondTime = stopwatch.ElapsedMilliseconds - long.MaxValue / 2;
 		}
 
 
@@ -67,12 +68,25 @@ namespace LordaVo.Tools
 		/// </summary>
 		private ulong GetVergangeneZeit_intern()
 		{
-			return 0;
+			return (ulong)(stopwatch.ElapsedMilliseconds - secondTime);
 		}
 
 		public void Start()
 		{
-			
+			secondTime = stopwatch.ElapsedMilliseconds;
+		}
+
+		/// <summary>
+		/// Eine gestartete Zeitmessung ab jetzt
+		/// </summary>
+		public static TTime Now
+		{
+			get
+			{
+				TTime t = new TTime();
+				t.Start();
+				return t;
+			}
 		}
 
 		/// <summary>
@@ -80,7 +94,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public bool TimeOutMSEC(ulong t)
 		{
-			return true;
+			return GetVergangeneZeit_intern() >= t;
 		}
 
 		/// <summary>
@@ -89,7 +103,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public bool TimeOutSEC(ulong t)
 		{
-			return true;
+			return TimeOutMSEC(t * 1000);
 		}
 
 		/// <summary>
@@ -100,6 +114,14 @@ namespace LordaVo.Tools
 		/// <param name="t">die Zeit in Millisekunden</param>
 		public bool TimeEndMSEC(ulong t)
 		{
+			if (IsReset())
+			{
+				Start();
+				return false;
+			}
+			if (GetVergangeneZeit_intern() < t)
+				return false;
+			Start();
 			return true;
 		}
 
@@ -111,7 +133,7 @@ namespace LordaVo.Tools
 		/// <param name="t">die Zeit in Sekunden</param>
 		public bool TimeEndSEC(ulong t)
 		{
-			return true;
+			return TimeEndMSEC(t * 1000);
 		}
 
 		/// <summary>
@@ -119,7 +141,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public float GetSEC()
 		{
-			return 0;
+			return GetMSEC() / 1000.0f;
 		}
 
 		/// <summary>
@@ -127,7 +149,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public ulong GetMSEC()
 		{
-			return 0;
+			return GetVergangeneZeit_intern();
 		}
 
 		/// <summary>
@@ -135,7 +157,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public string Duration()
 		{
-			return null;
+			return Duration(GetMSEC());
 		}
 
 
@@ -144,12 +166,12 @@ namespace LordaVo.Tools
         /// </summary>
         public string DurationLong()
         {
-			return null;
+			return DurationLong(GetMSEC());
         }
 
         public static string DurationLong(ulong ms)
         {
-			return null;
+			return (ms / 1000) + " Sekunden " + (ms % 1000) + " Millisekunden";
         }
 
 
@@ -158,7 +180,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public static string Duration(ulong ms)
 		{
-			return null;
+			return (ms / 1000.0).ToString("F3") + " Sekunden";
 		}
 	}
 }

@@ -37,6 +37,20 @@ namespace CamDVR.Controls.Slot_Sets
         public Set9()
         {
             this.InitializeComponent();
+
+            Slots.Add(slot1);
+            Slots.Add(slot2);
+            Slots.Add(slot3);
+            Slots.Add(slot4);
+            Slots.Add(slot5);
+            Slots.Add(slot6);
+            Slots.Add(slot7);
+            Slots.Add(slot8);
+            Slots.Add(slot9);
+            Slots.Add(slot10);
+            Slots.Add(slot11);
+            Slots.Add(slot12);
+            Slots.Add(slot13);
         }
 
         #endregion

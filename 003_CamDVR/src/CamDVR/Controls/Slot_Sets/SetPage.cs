@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows;
 using System.Windows.Forms;
@@ -22,7 +23,7 @@ using Startup2;
 namespace CamDVR.Controls.Slot_Sets
 {
     /// <summary>
-    /// A tab page that hosts one SetPanel.
+    /// A tab page that shows one slot set.
     /// </summary>
     public class SetPage : TabPage
     {
@@ -34,25 +35,116 @@ namespace CamDVR.Controls.Slot_Sets
         private bool tabwindowTopmost;
         private bool fullscreen;
         private System.ComponentModel.IContainer components;
+        private Set_Base set;
+
+        /// <summary>
+        /// Set when the page is added to the tab control.
+        /// </summary>
+        public bool startingpage;
         #endregion
 
         #region constructor
-        public SetPage() { }
+        /// <summary>
+        /// A new page shows a Set10 with its nine slots.
+        /// </summary>
+        public SetPage()
+        {
+            Set = new Set10();
+        }
+        #endregion
+
+        #region set
+        /// <summary>
+        /// The slot set shown on this page, filling it.
+        /// </summary>
+        public Set_Base Set
+        {
+            get { return this.set; }
+            set
+            {
+                if (this.set != null)
+                    this.Controls.Remove(this.set);
+                this.set = value;
+                if (this.set != null)
+                {
+                    this.set.Dock = DockStyle.Fill;
+                    this.Controls.Add(this.set);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The page number, set when the page is added.
+        /// </summary>
+        public int PageNummer { get; set; }
+
+        public int SetID
+        {
+            get { return PageNummer; }
+        }
+
+        /// <summary>
+        /// The active slot of the page: the slot marked as selected, else the first one. Its text
+        /// (ca) and its camera's state (cap) go to the status bar.
+        /// </summary>
+        public Slot ca
+        {
+            get
+            {
+                foreach (Slot s in this.set.Slots)
+                    if (s.MarkAsSelected)
+                        return s;
+                return this.set.Slots.Count > 0 ? this.set.Slots[0] : null;
+            }
+        }
+
+        public Slot cap
+        {
+            get { return ca; }
+        }
+
+        /// <summary>
+        /// The sets of all pages of the tab control that holds this page.
+        /// </summary>
+        public IEnumerable<Set_Base> List_SetPanels
+        {
+            get
+            {
+                List<Set_Base> list = new List<Set_Base>();
+                TabControl tc = base.Parent as TabControl;
+                if (tc != null)
+                    foreach (SetPage sp in tc.TabPages)
+                        list.Add(sp.Set);
+                return list;
+            }
+        }
+
+        /// <summary>
+        /// Takes the page out of its tab control.
+        /// </summary>
+        public void DelPage()
+        {
+            TabControl tc = base.Parent as TabControl;
+            if (tc != null)
+                tc.TabPages.Remove(this);
+        }
         #endregion
 
         #region new fullscreen-methods
 
         /// <summary>
-        /// These fullscreen properties always return fixed values and ignore any assignment.
+        /// The fullscreen settings of the page: window active and topmost, its rectangle, the
+        /// monitor it is shown on, and whether it is shown full screen.
         /// </summary>
         public bool TabwindowActive
         {
             get
             {
-                return true;
+                return tabwindowActive;
             }
             set
             {
+                tabwindowActive = value;
             }
         }
 
@@ -60,10 +152,11 @@ namespace CamDVR.Controls.Slot_Sets
         {
             get
             {
-                return true;
+                return tabwindowTopmost;
             }
             set
             {
+                tabwindowTopmost = value;
             }
         }
 
@@ -71,11 +164,11 @@ namespace CamDVR.Controls.Slot_Sets
         {
             get
             {
-                // Returns a cached rectangle. Any value assigned is discarded.
-                return RuntimeCache.fieldimpl3;
+                return tabrect;
             }
             set
             {
+                tabrect = value;
             }
         }
 
@@ -83,10 +176,11 @@ namespace CamDVR.Controls.Slot_Sets
         {
             get
             {
-                return 0;
+                return monitorNr;
             }
             set
             {
+                monitorNr = value;
             }
         }
 
@@ -94,10 +188,11 @@ namespace CamDVR.Controls.Slot_Sets
         {
             get
             {
-                return true;
+                return fullscreen;
             }
             set
             {
+                fullscreen = value;
             }
         }
         #endregion
@@ -176,14 +271,49 @@ namespace CamDVR.Controls.Slot_Sets
             return filename;
         }
 
+        /// <summary>
+        /// Writes the page as an element named by its set type, with its name, number and the set.
+        /// </summary>
         public void Save(MyXML xml)
         {
-          
+            xml.AddElement(this.set.GetType().Name);
+            xml.AddNode(null, "PageName", this.Text, "");
+            xml.AddNode(null, "PageNummer", this.PageNummer.ToString(), "");
+            this.set.Save(xml);
+            xml.EndElement();
         }
 
         #region load-models
+        /// <summary>
+        /// Releases the page's cameras, shows a set of the saved type and puts the saved cameras
+        /// into their slots.
+        /// </summary>
         public void Load(XmlNode node)
         {
+            foreach (Camera_Base cb in this.set.Frameset)
+                cb.Dispose();
+            this.set.DeleteCameras();
+            Type t = typeof(Set_Base).Assembly.GetType("CamDVR.Controls." + node.Name) ??
+                     typeof(Set_Base).Assembly.GetType("CamDVR.Controls.Slot_Sets." + node.Name, true);
+            if (this.set.GetType() != t)
+                this.Set = (Set_Base)Activator.CreateInstance(t);
+            this.Text = node.SelectSingleNode("PageName").InnerText;
+            this.PageNummer = Convert.ToInt32(node.SelectSingleNode("PageNummer").InnerText);
+            this.set.Load(node);
+            foreach (XmlNode snap in node.SelectNodes("Snap[@Class='Slot-ID_Prop']"))
+            {
+                string slotID = "";
+                XmlNode cam = null;
+                foreach (XmlNode n in snap.ChildNodes)
+                {
+                    if (n.NodeType == XmlNodeType.Text)
+                        slotID += n.Value;
+                    else if (n is XmlElement)
+                        cam = n;
+                }
+                if (cam != null)
+                    this.set.SetCameraToSlot(slotID.Trim(), cam.Name, cam);
+            }
         }
         #endregion
         #endregion

@@ -1,0 +1,20 @@
+namespace CamDVR.Common
+{
+    /// <summary>
+    /// Motion detection of a camera.
+    /// </summary>
+    public class Detector
+    {
+        public bool Running { get; private set; }
+
+        public void Start()
+        {
+            Running = true;
+        }
+
+        public void Stop(bool wait)
+        {
+            Running = false;
+        }
+    }
+}

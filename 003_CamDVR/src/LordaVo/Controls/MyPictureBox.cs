@@ -1,0 +1,44 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LordaVo.Controls
+{
+    /// <summary>
+    /// The picture box of a camera: it shows the frames handed to it while DoUpdateScreen is on.
+    /// </summary>
+    public class MyPictureBox : PictureBox
+    {
+        private bool m_blinking = true;
+
+        public bool DoRunMonitorThread { get; set; }
+
+        public bool DoUpdateScreen { get; set; }
+
+        public new bool DoubleBuffered
+        {
+            get { return base.DoubleBuffered; }
+            set { base.DoubleBuffered = value; }
+        }
+
+        public MyPictureBox()
+        {
+            this.SizeMode = PictureBoxSizeMode.Zoom;
+        }
+
+        /// <summary>
+        /// Drops the shown frame, so the box shows its background again.
+        /// </summary>
+        public void LoadImage()
+        {
+            Image old = this.Image;
+            this.Image = null;
+            if (old != null)
+                old.Dispose();
+        }
+
+        public void DisableBlinking(bool disable)
+        {
+            m_blinking = !disable;
+        }
+    }
+}
