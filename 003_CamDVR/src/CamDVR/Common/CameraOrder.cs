@@ -57,6 +57,7 @@ namespace CamDVR.Common
         {
             m_Camera = camera;
             Detector = new Detector();
+            PreviewOn = true;
         }
 
         public Camera_Base Camera
