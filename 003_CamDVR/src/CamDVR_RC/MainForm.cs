@@ -117,7 +117,10 @@ namespace CamDVR_RC
                 components.Dispose();
             }
             if (disposing)
+            {
+                WatchdogTimer.Dispose();
                 fff.Dispose();
+            }
             base.Dispose(disposing);
         }
 
