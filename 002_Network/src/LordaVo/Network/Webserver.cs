@@ -57,6 +57,11 @@ namespace LordaVo.Network
                 {
                     WebserverCommands.Decide(context.Request.RawUrl, context.Response, this);
                 }
+                catch (Exception ex)
+                {
+                    // A request with missing parts is answered empty; the server goes on.
+                    LordaVo.Log.Log.E(LordaVo.Log.Log.ECategory.eNetwork, ex);
+                }
                 finally
                 {
                     context.Response.Close();
