@@ -35,7 +35,7 @@ namespace CamDVR_RC.Globals
 		}
 
 		/// <summary>
-		/// Duration defaults to 1000; it is stored but not read by the methods shown here.
+		/// Duration defaults to 1000; Update waits that long between redraws.
 		/// </summary>
 		static StatusBar()
 		{

@@ -36,6 +36,14 @@ namespace LordaVo.Tools
 		}
 
 		/// <summary>
+		/// Millisekunden des Stopwatch plus 1, also nie 0: secondTime 0 heisst "nicht gestartet"
+		/// </summary>
+		private static long Jetzt()
+		{
+			return stopwatch.ElapsedMilliseconds + 1;
+		}
+
+		/// <summary>
 		/// Prueft ob schon einmal Start aufgerufen wurde
 		/// </summary>
 		public bool IsReset()
@@ -59,7 +67,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public void ForceTimeOut()
 		{
-			secondTime = stopwatch.ElapsedMilliseconds - long.MaxValue / 2;
+			secondTime = Jetzt() - long.MaxValue / 2;
 		}
 
 
@@ -68,12 +76,12 @@ namespace LordaVo.Tools
 		/// </summary>
 		private ulong GetVergangeneZeit_intern()
 		{
-			return (ulong)(stopwatch.ElapsedMilliseconds - secondTime);
+			return (ulong)(Jetzt() - secondTime);
 		}
 
 		public void Start()
 		{
-			secondTime = stopwatch.ElapsedMilliseconds;
+			secondTime = Jetzt();
 		}
 
 		/// <summary>
