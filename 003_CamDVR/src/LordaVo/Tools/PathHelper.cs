@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 namespace LordaVo.Tools
 {
@@ -18,28 +19,35 @@ namespace LordaVo.Tools
 		{
 		}
 
+		/// <summary>
+		/// The user path, or with UseUserPath off the program's folder.
+		/// </summary>
 		public static string UsedPath()
 		{
-			return null;
+			return UseUserPath ? UserPathComplete() : AppDomain.CurrentDomain.BaseDirectory;
 		}
 
 		public static string MakeFilename(string filename)
 		{
-			return null;
+			return Path.Combine(UsedPath(), filename);
 		}
 
 		public static string MakeFilenameUserPathErzwingen(string filename)
 		{
-			return null;
+			return Path.Combine(UserPathComplete(), filename);
 		}
 
+		/// <summary>
+		/// The program's folder under ApplicationData, named after its assembly.
+		/// </summary>
 		public static string UserPathComplete()
 		{
-			return null;
+			return Path.Combine(applicationDataPath, typeof(PathHelper).Assembly.GetName().Name);
 		}
 
 		public static void CreateUserPath()
 		{
+			Directory.CreateDirectory(UserPathComplete());
 		}
 	}
 }
