@@ -37,8 +37,7 @@ namespace CamDVR_RC.Globals
 		static GlobalResources()
 		{
 			// All eight bitmaps are loaded from embedded resources in the static constructor. A
-			// failing resource name makes first use of the class throw a
-			// TypeInitializationException.
+			// name the assembly does not hold leaves its bitmap null.
 			RedCircle24 = Misc.BitmapFromEingebetteteResource(Runtime2.Bootstrapper.GSxRuvVKrL(14436));
 			GreyCircle24 = Misc.BitmapFromEingebetteteResource(Runtime2.Bootstrapper.GSxRuvVKrL(14478));
 			GreenCircle24 = Misc.BitmapFromEingebetteteResource(Runtime2.Bootstrapper.GSxRuvVKrL(14522));
