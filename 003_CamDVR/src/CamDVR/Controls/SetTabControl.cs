@@ -222,7 +222,7 @@ namespace CamDVR.Controls
 
         public SetPanel ActivePanel
         {
-            get { return ActivePage.Parent as SetPanel; }
+            get { return Parent as SetPanel; }
         }
 
         public Set_Base ActiveSet
