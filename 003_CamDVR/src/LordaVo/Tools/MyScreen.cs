@@ -1,3 +1,4 @@
+using System;
 using LordaVo.Controls;
 using System.Drawing;
 using System.Windows.Forms;
@@ -18,31 +19,34 @@ namespace LordaVo.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Size PrimayScreenSize()
 		{
-			return default(Size);
+			return Screen.PrimaryScreen.Bounds.Size;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Screen GetSecondaryScreen()
 		{
-			return null;
+			if (!IsMultiMonitor())
+				return null;
+			return Screen.AllScreens[Order[1]];
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static bool IsMultiMonitor()
 		{
-			return false;
+			return CntMonitors > 1;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static bool IsPrimaryFirst()
 		{
-			return false;
+			return Screen.AllScreens[0].Primary;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Point CheckPoint(Point p)
 		{
-			return default(Point);
+			Rectangle r = SystemInformation.VirtualScreen;
+			return new Point(Math.Max(r.Left, Math.Min(p.X, r.Right - 1)), Math.Max(r.Top, Math.Min(p.Y, r.Bottom - 1)));
 		}
 
 		/// <summary>
@@ -51,7 +55,9 @@ namespace LordaVo.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void SizeAnpassen(Form f)
 		{
-			
+			Rectangle r = Screen.FromControl(f).WorkingArea;
+			f.Size = new Size(Math.Min(f.Width, r.Width), Math.Min(f.Height, r.Height));
+			f.Location = new Point(Math.Max(r.Left, Math.Min(f.Left, r.Right - f.Width)), Math.Max(r.Top, Math.Min(f.Top, r.Bottom - f.Height)));
 		}
 
 		public static System.Drawing.Size AllSize
@@ -59,7 +65,7 @@ namespace LordaVo.Tools
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(System.Drawing.Size);
+				return SystemInformation.VirtualScreen.Size;
 			}
 		}
 
@@ -69,7 +75,7 @@ namespace LordaVo.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Size SizeMonitor(int nr)
 		{
-			return default(Size);
+			return Screen.AllScreens[Order[nr]].Bounds.Size;
 		}
 
 		public static int CntMonitors
@@ -77,7 +83,7 @@ namespace LordaVo.Tools
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return Screen.AllScreens.Length;
 			}
 		}
 
@@ -89,7 +95,17 @@ namespace LordaVo.Tools
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				byte[] order = new byte[CntMonitors];
+				for (int i = 0; i < order.Length; i++)
+					order[i] = (byte)i;
+				if (!IsPrimaryFirst())
+					for (int i = 0; i < order.Length; i++)
+						if (Screen.AllScreens[i].Primary)
+						{
+							order[i] = 0;
+							order[0] = (byte)i;
+						}
+				return order;
 			}
 		}
 
@@ -100,13 +116,15 @@ namespace LordaVo.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Point ActiveDesktopPos2Screen(Point p)
 		{
-			return default(Point);
+			Point o = SystemInformation.VirtualScreen.Location;
+			return new Point(p.X + o.X, p.Y + o.Y);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Point ScreenPos2ActiveDesktop(Point p)
 		{
-			return default(Point);
+			Point o = SystemInformation.VirtualScreen.Location;
+			return new Point(p.X - o.X, p.Y - o.Y);
 		}
 	}
 }
