@@ -36,6 +36,7 @@ namespace CamDVR_RC
             this.menuItem19 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem20 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem_ClearSlotText = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItem_Fenster = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem_Extras = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem_Extras_Settings = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem_Hilfe = new System.Windows.Forms.ToolStripMenuItem();
@@ -145,7 +146,8 @@ namespace CamDVR_RC
             this.menuItem18,
             this.menuItem19,
             this.menuItem20,
-            this.menuItem_ClearSlotText});
+            this.menuItem_ClearSlotText,
+            this.menuItem_Fenster});
             this.menuItem6.Name = "menuItem6";
             this.menuItem6.Text = "&Kamera";
             // 
@@ -238,6 +240,11 @@ namespace CamDVR_RC
             this.menuItem_ClearSlotText.Name = "menuItem_ClearSlotText";
             this.menuItem_ClearSlotText.Text = "Slot-Text löschen";
             this.menuItem_ClearSlotText.Click += new System.EventHandler(this.menuItem_ClearSlotText_Click);
+            // 
+            // menuItem_Fenster
+            // 
+            this.menuItem_Fenster.Name = "menuItem_Fenster";
+            this.menuItem_Fenster.Text = "Fenster";
             // 
             // menuItem_Extras
             // 
@@ -409,6 +416,7 @@ namespace CamDVR_RC
         private System.Windows.Forms.ToolStripMenuItem menuItem_Datei_Load;
         private System.Windows.Forms.ToolStripMenuItem menuItem_Datei_Remoting_Connect;
         private System.Windows.Forms.ToolStripMenuItem menuItem_ClearSlotText;
+        private System.Windows.Forms.ToolStripMenuItem menuItem_Fenster;
         private System.Windows.Forms.ToolStripMenuItem menuItem_Extras;
         private System.Windows.Forms.ToolStripMenuItem menuItem_Extras_Settings;
         private System.Windows.Forms.ToolStripMenuItem menuItem_Hilfe;

@@ -184,6 +184,7 @@ namespace CamDVR_RC
                 f.DoDeactivate += new EventHandler(o_VollBild_DoDeactivate);
 
                 Fullscreens.Add(f);
+                menuItem_Fenster.DropDownItems.Add(f.Text, null, menuItem_Fenster_Click).Tag = f;
             }
 
             SchonGeaendert = 0;
@@ -552,31 +553,45 @@ namespace CamDVR_RC
         }
 
         /// <summary>
-        /// Shows the active slot's picture full size in the fullscreen window; data is the
-        /// window's index.
+        /// Shows the active slot's picture full size in the fullscreen window, on the secondary
+        /// screen where there is one; data is the window's index. The camera's picture box moves
+        /// into the window, the picture it showed before goes back to its slot.
         /// </summary>
         private void SecondDisplay(Fullscreen fs, object data)
         {
             Slot slot = franzl.ActiveSlot();
             Screen screen = MyScreen.GetSecondaryScreen() ?? Screen.PrimaryScreen;
             fs.Bounds = screen.Bounds;
-            if (slot != null && slot.GetCam() != null)
-                fs.BackgroundImage = slot.GetCam().AktBitmap.GetBitmapCopy();
+            if (slot != null && slot.GetCam() != null && slot.GetCam().PictureBox.Parent != fs)
+            {
+                foreach (Slot s in GetAllSlots())
+                    if (s.GetCam() != null && s.GetCam().PictureBox.Parent == fs)
+                        s.InitPictureBox();
+                fs.Controls.Add(slot.GetCam().PictureBox);
+            }
             Fullscreen_Show(fs, EventArgs.Empty);
         }
 
         /// <summary>
-        /// Takes the pictures off the fullscreen windows; with the entry's value false the windows
-        /// are hidden too.
+        /// Takes the picture boxes off the fullscreen windows; with the entry's value false the
+        /// windows are hidden too.
         /// </summary>
         private void megagehtwas(SetPanel panel, PropertyEntry entry)
         {
             foreach (Fullscreen f in Fullscreens)
             {
-                f.BackgroundImage = null;
+                f.Controls.Clear();
                 if (!(bool)entry.Value)
                     f.Hide();
             }
+        }
+
+        /// <summary>
+        /// Fenster menu: sends the active slot to the fullscreen window of the entry.
+        /// </summary>
+        private void menuItem_Fenster_Click(object sender, EventArgs e)
+        {
+            ShowFullscreen((Fullscreen)((ToolStripItem)sender).Tag, null);
         }
 
         #endregion
