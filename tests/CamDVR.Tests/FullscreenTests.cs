@@ -1,0 +1,58 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using CamDVR.Cameras;
+using CamDVR.Controls;
+using CamDVR_RC;
+using LordaVo.Controls;
+using LordaVo.Tools;
+using Xunit;
+
+namespace CamDVR.Tests
+{
+    public class FullscreenTests
+    {
+        [Fact]
+        public void FensterEntryShowsTheActiveSlotsPictureMaximisedAndTheNextSlotTakesItsPlace()
+        {
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            File.Delete("SlotSets.xml");
+            MainForm form = new MainForm(new string[0]);
+            Ui.Answer<msg_e>(DialogResult.Yes);
+            form.Show();
+            Ui.Pump(300);
+            Slot[] slots = form.SetTabControl.ActiveSet.Slots.ToArray();
+            Camera_Base first = new Camera_Base(), second = new Camera_Base();
+            slots[0].SetCam(first);
+            slots[1].SetCam(second);
+            ToolStripMenuItem kamera = (ToolStripMenuItem)form.MainMenuStrip.Items[1];
+            ToolStripMenuItem fenster = (ToolStripMenuItem)kamera.DropDownItems["menuItem_Fenster"];
+
+            fenster.DropDownItems[1].PerformClick();
+            Ui.Pump(300);
+            Fullscreen fs = Assert.IsType<Fullscreen>(first.PictureBox.Parent);
+            Assert.Equal("Fullscreen 2", fs.Text);
+            Assert.True(fs.Visible);
+            Assert.Equal((MyScreen.GetSecondaryScreen() ?? Screen.PrimaryScreen).Bounds, fs.Bounds);
+
+            slots[1].Command_Click(slots[1], EventArgs.Empty);
+            fenster.DropDownItems[1].PerformClick();
+            Assert.Same(fs, second.PictureBox.Parent);
+            Assert.Same(slots[0], first.PictureBox.Parent);
+
+            form.Close();
+            Assert.False(fs.Visible);
+            Assert.Empty(fs.Controls);
+        }
+
+        [Fact]
+        public void ScreenAndDesktopPositionsConvertBackUnchanged()
+        {
+            Point p = new Point(-17, 42);
+            Assert.Equal(p, MyScreen.ActiveDesktopPos2Screen(MyScreen.ScreenPos2ActiveDesktop(p)));
+            Assert.Equal(p, MyScreen.ScreenPos2ActiveDesktop(MyScreen.ActiveDesktopPos2Screen(p)));
+            Assert.Equal(SystemInformation.VirtualScreen.Location, MyScreen.ActiveDesktopPos2Screen(Point.Empty));
+        }
+    }
+}
