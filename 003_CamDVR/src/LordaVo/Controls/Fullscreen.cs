@@ -37,7 +37,6 @@ namespace LordaVo.Controls
         public Fullscreen()
         {
             this.BackColor = System.Drawing.Color.Black;
-            this.BackgroundImageLayout = ImageLayout.Zoom;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.Manual;
         }
