@@ -9,31 +9,31 @@ namespace CamDVR.Globals
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static string ProgramNameVersion()
 		{
-			return null;
+			return ProgramName() + " " + ProgramVersion();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static string ProgramNameVersionShort()
 		{
-			return null;
+			return ProgramName() + " " + ProgramVersionShort();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static string ProgramName()
 		{
-			return null;
+			return ((System.Reflection.AssemblyTitleAttribute)System.Attribute.GetCustomAttribute(typeof(Helper).Assembly, typeof(System.Reflection.AssemblyTitleAttribute))).Title;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static string ProgramVersion()
 		{
-			return null;
+			return typeof(Helper).Assembly.GetName().Version.ToString();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static string ProgramVersionShort()
 		{
-			return null;
+			return typeof(Helper).Assembly.GetName().Version.ToString(2);
 		}
 
 	}
