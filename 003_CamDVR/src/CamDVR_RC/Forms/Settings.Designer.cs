@@ -130,11 +130,11 @@ namespace CamDVR_RC.Forms
             this.radioButton1.Name = "radioButton1";
             this.radioButton1.Size = new System.Drawing.Size(170, 17);
             this.radioButton1.TabIndex = 3;
-            this.radioButton1.Text = "Watchdog an";
+            this.radioButton1.Text = "Watchdog an, Intervall (ms):";
             // 
             // radioButton2
             // 
-            this.radioButton2.Location = new System.Drawing.Point(182, 87);
+            this.radioButton2.Location = new System.Drawing.Point(6, 110);
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.Size = new System.Drawing.Size(170, 17);
             this.radioButton2.TabIndex = 4;
@@ -142,7 +142,7 @@ namespace CamDVR_RC.Forms
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(6, 110);
+            this.textBox2.Location = new System.Drawing.Point(182, 86);
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new System.Drawing.Size(100, 20);
             this.textBox2.TabIndex = 5;
@@ -151,6 +151,7 @@ namespace CamDVR_RC.Forms
             // 
             this.tabPage2.Controls.Add(this.textBox3);
             this.tabPage2.Controls.Add(this.listView1);
+            this.tabPage2.Controls.Add(this.button3);
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
@@ -175,7 +176,7 @@ namespace CamDVR_RC.Forms
             this.listView1.View = System.Windows.Forms.View.Details;
             this.listView1.Location = new System.Drawing.Point(6, 32);
             this.listView1.Name = "listView1";
-            this.listView1.Size = new System.Drawing.Size(360, 244);
+            this.listView1.Size = new System.Drawing.Size(360, 215);
             this.listView1.TabIndex = 1;
             // 
             // columnHeader1
@@ -268,11 +269,12 @@ namespace CamDVR_RC.Forms
             // 
             // button3
             // 
-            this.button3.Visible = false;
-            this.button3.Location = new System.Drawing.Point(0, 0);
+            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.button3.Location = new System.Drawing.Point(266, 253);
             this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(0, 0);
-            this.button3.TabIndex = 3;
+            this.button3.Size = new System.Drawing.Size(100, 23);
+            this.button3.TabIndex = 2;
+            this.button3.Text = "Aktualisieren";
             // 
             // button4
             // 
@@ -292,7 +294,6 @@ namespace CamDVR_RC.Forms
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.button2);
-            this.Controls.Add(this.button3);
             this.Controls.Add(this.button4);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

@@ -4,9 +4,12 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
+using LordaVo.IO;
+using LordaVo.Network;
 using LordaVo.Network.VideoNetwork;
 
 using CamDVR.Controls;
+using CamDVR.Controls.Slot_Sets;
 #endregion
 
 namespace CamDVR_RC.Forms
@@ -47,11 +50,18 @@ namespace CamDVR_RC.Forms
         #region konstruktor
 
         /// <summary>
-        /// All controls are created in InitializeComponent.
+        /// All controls are created in InitializeComponent, then filled from Settings.Default.
         /// </summary>
         public Settings()
         {
             this.InitializeComponent();
+            this.textBox1.Text = Properties.Settings.Default.Client_RemotingURL;
+            this.checkBox1.Checked = Properties.Settings.Default.Remoting_AutoReconnect;
+            this.radioButton1.Checked = Properties.Settings.Default.Client_EnableWatchdogTimer;
+            this.radioButton2.Checked = !this.radioButton1.Checked;
+            this.textBox2.Text = Properties.Settings.Default.Remoting_WatchdogMilliSec.ToString();
+            this.textBox3.Text = IP_Tools.GetHostName();
+            this.FillIpListView();
         }
 
         #endregion
@@ -59,46 +69,65 @@ namespace CamDVR_RC.Forms
         #region clipboard-camera-set-settings
 
         /// <summary>
-        /// The clipboard set handlers below have no body, so clicking these buttons does nothing.
+        /// Button N puts the set of page N, written as "Speichern unter" writes it, on the
+        /// clipboard as text; a page that does not exist puts nothing there.
         /// </summary>
         private void clipboardSet1_Click(object sender, EventArgs e)
         {
-
+            this.ClipboardSet(0);
         }
 
         private void clipboardSet2_Click(object sender, EventArgs e)
         {
-
+            this.ClipboardSet(1);
         }
 
         private void clipboardSet3_Click(object sender, EventArgs e)
         {
-
+            this.ClipboardSet(2);
         }
 
         private void clipboardSet4_Click(object sender, EventArgs e)
         {
-
+            this.ClipboardSet(3);
         }
 
         private void clipboardSet5_Click(object sender, EventArgs e)
         {
+            this.ClipboardSet(4);
+        }
+
+        private void ClipboardSet(int page)
+        {
+            SetTabControl tc = Globals.Globals.TheForm.SetTabControl;
+            if (page >= tc.TabPages.Count)
+                return;
+            MyXML xml = new MyXML("Remoting_Client_SlotSets", "3.0");
+            ((SetPanel)tc.Parent).FileWrite_Cameras(xml, (SetPage)tc.TabPages[page], "Camera");
+            Clipboard.SetText(xml.GiveNode(null).OwnerDocument.OuterXml);
         }
         #endregion
 
         #region ip_listview
 
         /// <summary>
-        /// These IP list view methods have no body, so the list view is never filled or refreshed
-        /// here.
+        /// Lists this machine's IPv4 addresses.
         /// </summary>
         private void FillIpListView()
         {
-            
+            foreach (string ip in IP_Tools.GetAllIP4AddressesToStrings() ?? new string[0])
+                this.listView1.Items.Add(ip).SubItems.Add("IPv4");
         }
 
         private void RefreshIpListView()
         {
+            this.listView1.Items.Clear();
+            this.FillIpListView();
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            this.RefreshIpListView();
         }
 
         #endregion
@@ -106,11 +135,24 @@ namespace CamDVR_RC.Forms
         #region buttons
 
         /// <summary>
-        /// The OK handler has no body, so it stores nothing by itself.
+        /// Stores the edits into Settings.Default and saves them. A changed URL drops the client's
+        /// connection, so its next connect goes to the new server.
         /// </summary>
         private void buttonOk_Click(object sender, EventArgs e)
         {
-            
+            int ms;
+            Properties.Settings.Default.Remoting_AutoReconnect = this.checkBox1.Checked;
+            Properties.Settings.Default.Client_EnableWatchdogTimer = this.radioButton1.Checked;
+            if (int.TryParse(this.textBox2.Text, out ms))
+                Properties.Settings.Default.Remoting_WatchdogMilliSec = ms;
+            if (Properties.Settings.Default.Client_RemotingURL != this.textBox1.Text)
+            {
+                Properties.Settings.Default.Client_RemotingURL = this.textBox1.Text;
+                if (this.Client != null)
+                    this.Client.Dispose();
+            }
+            Properties.Settings.Default.Save();
+            this.DialogResult = DialogResult.OK;
         }
 
         #endregion
