@@ -452,7 +452,7 @@ namespace LordaVo.Info
                 {
                     if (NewerAvailable != string.Empty)
                         label_update.Text = NewerAvailable;
-                    else label_update.Text = LordaVo.Info.Properties.Resources.newer_available;
+                    else label_update.Text = String.Format(LordaVo.Info.Properties.Resources.newer_available, WebAddress);
                 }
             }
 

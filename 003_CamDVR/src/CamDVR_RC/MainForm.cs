@@ -963,6 +963,7 @@ namespace CamDVR_RC
                 about.ProgramName = Helper.ProgramName();
                 about.ProgramVersion = Helper.ProgramVersion();
                 about.IsShareware = true;
+                about.Show_SystemInfoButton = true;
                 about.ShowDialog(this);
             }
         }
