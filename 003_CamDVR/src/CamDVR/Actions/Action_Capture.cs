@@ -5,6 +5,9 @@ using CamDVR.Tools;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
 using LordaVo.BitmapHelper;
 using LordaVo.IO;
@@ -46,37 +49,109 @@ namespace CamDVR.Actions
 
 		protected object lockThis;
 
+		private Thread m_Thread;
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Action_Capture(Camera_Base cam)
 		{
-
+			m_Camera = cam;
+			lockThis = new object();
+			TheBitmap = new MyThreadSaveBitmapDispose();
+			TheFilename = new Filename(".jpg");
+			TheFormat = new Format();
+			TheFormat.JPG = true;
+			TheFormat.Quality = cam.Quality;
 		}
 
 		/// <summary>
-		/// Starts the saving work. TheSaving_Thread is the matching thread entry point.
+		/// Starts the saving work at the start of a recording: the file names begin anew, an empty
+		/// folder becomes the camera's folder in the program folder. TheSaving_Thread is the
+		/// matching thread entry point.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void StartSaving()
 		{
-
+			lock (lockThis)
+			{
+				TheFilename.Init();
+				if (TheFilename.Dir == "")
+					TheFilename.Dir = Path.Combine(Application.StartupPath, m_Camera.DisplayName);
+				StartTime = DateTime.Now;
+				if (m_Thread == null)
+				{
+					m_Thread = new Thread(new ThreadStart(TheSaving_Thread));
+					m_Thread.IsBackground = true;
+					m_Thread.Start();
+				}
+			}
 		}
 
+		/// <summary>
+		/// Saves each frame handed over by Start while the camera's recording is on.
+		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void TheSaving_Thread()
 		{
-
+			while (true)
+			{
+				Bitmap bmp;
+				string filename;
+				lock (lockThis)
+				{
+					if (!m_Camera.order.HistoryOn)
+					{
+						m_Thread = null;
+						return;
+					}
+					lock (TheBitmap.LockThis)
+					{
+						bmp = TheBitmap.GetBitmap_WithoutLock;
+						TheBitmap.GetBitmap_WithoutLock = null;
+					}
+					filename = bmp == null ? null : TheFilename.Build("");
+					if (bmp != null)
+						TheFilename.IncNumber();
+				}
+				if (bmp == null)
+				{
+					Thread.Sleep(10);
+					continue;
+				}
+				using (bmp)
+					SaveBitmap(bmp, filename);
+			}
 		}
 
+		/// <summary>
+		/// Saves the frame once in each chosen format; filename is without extension.
+		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SaveBitmap(Bitmap bmp, string filename)
 		{
-
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(filename)));
+			if (TheFormat.JPG)
+			{
+				EncoderParameters p = new EncoderParameters(1);
+				p.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)TheFormat.Quality);
+				bmp.Save(filename + ".jpg", Array.Find(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == ImageFormat.Jpeg.Guid), p);
+			}
+			if (TheFormat.PNG)
+				bmp.Save(filename + ".png", ImageFormat.Png);
+			if (TheFormat.TIFF)
+				bmp.Save(filename + ".tif", ImageFormat.Tiff);
+			if (TheFormat.GIF)
+				bmp.Save(filename + ".gif", ImageFormat.Gif);
+			if (TheFormat.BMP)
+				bmp.Save(filename + ".bmp", ImageFormat.Bmp);
 		}
 
+		/// <summary>
+		/// Hands the frame to the saving thread; a frame it has not saved yet is replaced.
+		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Start(Bitmap bmp)
 		{
-
+			TheBitmap.TheValue = bmp;
 		}
 
 		/// <summary>
@@ -85,13 +160,20 @@ namespace CamDVR.Actions
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Save(MyXML xml)
 		{
-
+			xml.AddElement("Action_Capture");
+			TheFilename.Save(xml);
+			TheFormat.Save(xml);
+			xml.EndElement();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Load(XmlNode node)
 		{
-
+			XmlNode n = node.SelectSingleNode("Action_Capture");
+			if (n == null)
+				return;
+			TheFilename.Load(n);
+			TheFormat.Load(n);
 		}
 	}
 }

@@ -81,7 +81,10 @@ namespace CamDVR.Common
         /// </summary>
         public void DoHistoryOn(bool on, bool restart, object reason)
         {
+            bool start = on && (!HistoryOn || restart);
             HistoryOn = on;
+            if (start)
+                m_Camera.mCapture.StartSaving();
         }
     }
 }

@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using LordaVo.Controls;
+using LordaVo.Controls.Base;
 using LordaVo.IO;
 using System.Xml;
 
@@ -5,7 +10,10 @@ namespace CamDVR.Common
 {
     /// <summary>
     /// Holds the settings for building recording file names: the folder, a name pattern, the
-    /// extension, and a running number with an optional upper limit.
+    /// extension, and a running number with an optional upper limit. In the pattern a run of y, M,
+    /// d, H, m, s or f stands for year, month, day, hour, minute, second or millisecond, a run of #
+    /// for the running number, each padded with zeros to the length of the run ("yy" gives the
+    /// year's last two digits).
     /// </summary>
     public class Filename
     {
@@ -25,22 +33,27 @@ namespace CamDVR.Common
         public long Number;
 
         public Filename()
+            : this(".jpg")
         {
 
         }
 
         public Filename(string ext)
         {
-            
+            Dir = "";
+            FilenamePattern = "yyyyMMdd_HHmm_ss_fff";
+            MaxNumber = 99999;
+            ResetAtStart = true;
+            fileExtension = ext;
         }
 
         // ".jpg"
         public string Extension
         {
-            get { return null; }
+            get { return fileExtension; }
             set
             {
-                
+                fileExtension = value;
             }
         }
 
@@ -51,7 +64,7 @@ namespace CamDVR.Common
         /// </summary>
         public void Save(MyXML xml)
         {
-            
+            xml.AddNode(null, "Filename", Settings(), "");
         }
 
 
@@ -60,23 +73,44 @@ namespace CamDVR.Common
         /// </summary>
         public void Load(XmlNode node)
         {
-            
+            SetControl.SetProperties(Settings(), true, node.SelectSingleNode("Filename"));
         }
 
+        private List<PropertyEntry> Settings()
+        {
+            List<PropertyEntry> list = new List<PropertyEntry>();
+            list.Add(new PropertyEntry("Dir", Dir, v => Dir = v));
+            list.Add(new PropertyEntry("FilenamePattern", FilenamePattern, v => FilenamePattern = v));
+            list.Add(new PropertyEntry("Extension", fileExtension, v => fileExtension = v));
+            list.Add(new PropertyEntry("Number", Number, v => Number = Convert.ToInt64(v)));
+            list.Add(new PropertyEntry("MaxNumber", MaxNumber, v => MaxNumber = Convert.ToInt64(v)));
+            list.Add(new PropertyEntry("UseMaxNumber", UseMaxNumber, v => UseMaxNumber = Convert.ToBoolean(v)));
+            list.Add(new PropertyEntry("ResetAtStart", ResetAtStart, v => ResetAtStart = Convert.ToBoolean(v)));
+            return list;
+        }
 
+        /// <summary>
+        /// At the start of a recording: the running number begins at 0 again when ResetAtStart is set.
+        /// </summary>
         public void Init()
         {
-        
+            if (ResetAtStart)
+                Number = 0;
         }
 
         public string Build() //  extension in den Filenamen
         {
-			return null;
+			return Build(fileExtension);
         }
 
+        /// <summary>
+        /// The next number; with UseMaxNumber it begins at 0 again after MaxNumber.
+        /// </summary>
         public void IncNumber()
         {
-            
+            Number++;
+            if (UseMaxNumber && Number > MaxNumber)
+                Number = 0;
         }
 
 
@@ -90,7 +124,7 @@ namespace CamDVR.Common
 
         public string Build(string extension)   //  extension in den Filenamen
         {
-			return null;
+			return Path.Combine(Dir, BuildDateTime(FilenamePattern, Number) + extension);
         }
 
         /// <summary>
@@ -98,14 +132,30 @@ namespace CamDVR.Common
         /// </summary>
         public static string BuildDateTime(string format, long number)
         {
-			return null;
+			DateTime now = DateTime.Now;
+			int index, length;
+			foreach (char c in "yMdHmsf#")
+			{
+				while (FindToken(c, format, out index, out length))
+				{
+					long value = c == 'y' ? (length <= 2 ? now.Year % 100 : now.Year) : c == 'M' ? now.Month : c == 'd' ? now.Day
+						: c == 'H' ? now.Hour : c == 'm' ? now.Minute : c == 's' ? now.Second : c == 'f' ? now.Millisecond : number;
+					format = format.Substring(0, index) + value.ToString().PadLeft(length, '0') + format.Substring(index + length);
+				}
+			}
+			return format;
         }
 
+		/// <summary>
+		/// Finds the first run of c in format: where it begins and how long it is.
+		/// </summary>
 		private static bool FindToken(char c, string format, out int index, out int length)
 		{
-			index = 0;
+			index = format.IndexOf(c);
 			length = 0;
-			return true;
+			while (index >= 0 && index + length < format.Length && format[index + length] == c)
+				length++;
+			return index >= 0;
 		}
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using LordaVo.Tools;
 using System.Drawing;
 using LordaVo.BitmapHelper;
@@ -22,12 +23,14 @@ namespace CamDVR.Tools
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(T);
+				lock (lockThis)
+					return m_value;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-
+				lock (lockThis)
+					m_value = value;
 			}
 		}
 
@@ -37,7 +40,11 @@ namespace CamDVR.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Bitmap GetBitmapCopy()
 		{
-			return null;
+			lock (lockThis)
+			{
+				Bitmap bmp = m_value as Bitmap;
+				return bmp == null ? null : new Bitmap(bmp);
+			}
 		}
 
 		/// <summary>
@@ -47,32 +54,32 @@ namespace CamDVR.Tools
 		public bool IsTrue
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { return true; }
+			get { lock (lockThis) return m_value is bool && (bool)(object)m_value; }
 		}
 
 		public bool IsFalse
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { return true; }
+			get { lock (lockThis) return m_value is bool && !(bool)(object)m_value; }
 		}
 
 		public bool IsNull
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { return true; }
+			get { lock (lockThis) return m_value == null; }
 		}
 
 		public bool IsValid
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { return true; }
+			get { lock (lockThis) return IsSet && m_value != null; }
 		}
 
 		// Methods
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public MyThreadSaveValue()
 		{
-
+			lockThis = new object();
 		}
 
 		/// <summary>
@@ -81,19 +88,29 @@ namespace CamDVR.Tools
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public MyThreadSaveValue(T value)
+			: this()
 		{
-
+			m_value = value;
 		}
 
+		/// <summary>
+		/// Disposes the value held, if it is disposable.
+		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void DisposeManaged()
 		{
-
+			lock (lockThis)
+			{
+				if (m_value is IDisposable)
+					((IDisposable)m_value).Dispose();
+				m_value = default(T);
+			}
 		}
 	}
 
 	/// <summary>
-	/// A variant that overrides TheValue. It shares the base lock and value field.
+	/// A variant that overrides TheValue: it disposes the value being replaced, if it is
+	/// disposable. It shares the base lock and value field.
 	/// </summary>
 	public class MyThreadSaveValueDispose<T> : MyThreadSaveValue<T>
 	{
@@ -102,12 +119,17 @@ namespace CamDVR.Tools
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(T);
+				return base.TheValue;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-
+				lock (lockThis)
+				{
+					if (m_value is IDisposable && !ReferenceEquals(m_value, value))
+						((IDisposable)m_value).Dispose();
+					m_value = value;
+				}
 			}
 		}
 
