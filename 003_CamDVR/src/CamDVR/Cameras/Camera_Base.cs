@@ -362,6 +362,7 @@ namespace CamDVR.Cameras
 		{
 			m_LastSize = bmp.Size;
 			m_LastTime.Start();
+			order.Detector.Compare(bmp);
 			AktBitmap.TheValue = bmp;
 			if (order.PreviewOn)
 				Action_Preview(AktBitmap.GetBitmapCopy());
@@ -448,6 +449,7 @@ namespace CamDVR.Cameras
 		protected override void DisposeManaged()
 		{
 			StopThread();
+			order.DoHistoryOn(false, false, null);
 			AktBitmap.Dispose();
 		}
 	}
