@@ -256,6 +256,7 @@ namespace CamDVR.Controls
             {
                 TheCamera.order.Activate();
             }
+            this.RefreshToolStrip();
         }
         /// <summary>
         /// Opens the config dialog that matches the camera's runtime type. A camera of any other
@@ -481,6 +482,7 @@ namespace CamDVR.Controls
             // The state is read back after the call, so the other slots follow the actual outcome
             // and not the intended one.
             check = this.TheCamera.order.HistoryOn;
+            this.ButtonEinrastenRecord(check);
 
             if (CamDVR_RC.MainForm.SetAllRecord == true)
             {
@@ -498,6 +500,7 @@ namespace CamDVR.Controls
                             {
                                 slot.TheCamera.order.DoHistoryOn(false, false, null);
                             }
+                            slot.RefreshToolStrip();
                         }
                     }
                 }
@@ -527,6 +530,7 @@ namespace CamDVR.Controls
                 }
             }
             check = this.TheCamera.order.IsParticipantOfLocalScheduler;
+            this.ButtonEinrastenScheduler(check);
             if (CamDVR_RC.MainForm.SetAllScheduler == true)
             {
                 foreach (Set_Base rtSetBase in this.Parent.Parent.List_SetPanels)
@@ -553,6 +557,7 @@ namespace CamDVR.Controls
                                     slot.TheCamera.order.IsParticipantOfLocalScheduler = false;
                                 }
                             }
+                            slot.RefreshToolStrip();
                         }
                     }
                 }
@@ -577,6 +582,7 @@ namespace CamDVR.Controls
                 this.TheCamera.order.Detector.Stop(false);
             }
             check = this.TheCamera.order.Detector.Running;
+            this.ButtonEinrastenDetector(check);
             if (CamDVR_RC.MainForm.SetAllDetect == true)
             {
                 foreach (Set_Base rtSetBase in this.Parent.Parent.List_SetPanels)
@@ -593,6 +599,7 @@ namespace CamDVR.Controls
                             {
                                 slot.TheCamera.order.Detector.Stop(false);
                             }
+                            slot.RefreshToolStrip();
                         }
                     }
                 }
@@ -616,6 +623,7 @@ namespace CamDVR.Controls
                 VideoFrameworkCamera.ViewPreview(this.TheCamera.order, IntPtr.Zero);
             }
             check = this.TheCamera.order.PreviewOn;
+            this.ButtonEinrastenPreview(check);
             if (CamDVR_RC.MainForm.SetAllTV == true)
             {
                 foreach (Set_Base rtSetBase in this.Parent.Parent.List_SetPanels)
@@ -634,6 +642,7 @@ namespace CamDVR.Controls
                             {
                                 VideoFrameworkCamera.ViewPreview(slot.TheCamera.order, IntPtr.Zero);
                             }
+                            slot.RefreshToolStrip();
                         }
                     }
                 }
@@ -704,36 +713,93 @@ namespace CamDVR.Controls
         }
         #endregion     
         #region button kopieren methods
+        /// <summary>
+        /// Does the copy for every other slot with a camera, on all pages, and shows its new state.
+        /// </summary>
+        private void AufAlleKameras(Action<CameraOrder> copy)
+        {
+            foreach (Set_Base rtSetBase in this.Parent.Parent.List_SetPanels)
+            {
+                foreach (Slot slot in rtSetBase.Slots)
+                {
+                    if (slot != this && slot.TheCamera != null)
+                    {
+                        copy(slot.TheCamera.order);
+                        slot.RefreshToolStrip();
+                    }
+                }
+            }
+        }
+
         // Record-Button
         private void RecordMenue_Click_Click(object sender, EventArgs e)
         {
+            bool check = this.TheCamera.order.HistoryOn;
+            AufAlleKameras(o => { if (check) HistoryRecorderSet.HistoryRecorderSetOnSetChoose(o); else o.DoHistoryOn(false, false, null); });
         }
 
         // Scheduler-Button
         private void ScheduleMenue_Click_Click(object sender, EventArgs e)
         {
+            bool check = this.TheCamera.order.IsParticipantOfLocalScheduler;
+            AufAlleKameras(o =>
+            {
+                if (check)
+                    Scheduler.SchedulerInstance.AddCameraorder(o);
+                else
+                    Scheduler.SchedulerInstance.RemoveCameraorder(o);
+                o.IsParticipantOfLocalScheduler = check;
+            });
         }
 
         // Detector-liste
         private void DetectorMenue_Click_Click(object sender, EventArgs e)
         {
+            CameraOrder von = this.TheCamera.order;
+            AufAlleKameras(o =>
+            {
+                o.DetectaMethods = von.DetectaMethods;
+                if (von.Detector.Running)
+                    o.Detector.Start();
+                else
+                    o.Detector.Stop(false);
+            });
         }
 
         // Preview-Button
         private void LiveMenue_Click_Click(object sender, EventArgs e)
         {
+            bool check = this.TheCamera.order.PreviewOn;
+            AufAlleKameras(o => VideoFrameworkCamera.ViewPreview(o, check ? this.FindForm().Handle : IntPtr.Zero));
         }
         // schalt-liste
         private void SchaltMenue_Click_Click(object sender, EventArgs e)
         {
+            CameraOrder von = this.TheCamera.order;
+            AufAlleKameras(o => { o.SchedulerOnCommand = von.SchedulerOnCommand; o.SchedulerOffCommand = von.SchedulerOffCommand; });
         }
         // mousebereich-eintrag
         private void MouseAreaMenue_Click_Click(object sender, EventArgs e)
         {
+            CameraOrder von = this.TheCamera.order;
+            AufAlleKameras(o =>
+            {
+                o.mouse_area_X1 = von.mouse_area_X1;
+                o.mouse_area_X2 = von.mouse_area_X2;
+                o.mouse_area_Y1 = von.mouse_area_Y1;
+                o.mouse_area_Y2 = von.mouse_area_Y2;
+            });
         }
         // marker-eintrag
         private void MarkerMenue_Click_Click(object sender, EventArgs e)
         {
+            CameraOrder von = this.TheCamera.order;
+            AufAlleKameras(o =>
+            {
+                o.frames_mouse_aktivieren = von.frames_mouse_aktivieren;
+                o.frames_ai_aktivieren = von.frames_ai_aktivieren;
+                o.frames_ok_aktivieren = von.frames_ok_aktivieren;
+            });
         }
         #endregion
 

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 
 namespace CamDVR.Rendering
 {
@@ -21,7 +22,10 @@ namespace CamDVR.Rendering
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void OnRenderToolStripBackground(System.Windows.Forms.ToolStripRenderEventArgs e)
 		{
-
+			if (e.AffectedBounds.Width == 0 || e.AffectedBounds.Height == 0)
+				return;
+			using (LinearGradientBrush brush = new LinearGradientBrush(e.AffectedBounds, colorBegin, colorEnd, LinearGradientMode.Vertical))
+				e.Graphics.FillRectangle(brush, e.AffectedBounds);
 		}
 
 	}

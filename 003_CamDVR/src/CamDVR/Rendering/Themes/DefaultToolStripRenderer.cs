@@ -1,7 +1,7 @@
 namespace CamDVR.Rendering.Themes
 {
 	/// <summary>
-	/// Default theme. It sets nothing itself beyond the base renderer.
+	/// Default theme: light grey to grey.
 	/// </summary>
 	internal class DefaultToolStripRenderer : CamDVR.Rendering.ThemedToolStripRenderer
 	{
@@ -9,6 +9,8 @@ namespace CamDVR.Rendering.Themes
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public DefaultToolStripRenderer()
 		{
+			colorBegin = System.Drawing.SystemColors.ControlLightLight;
+			colorEnd = System.Drawing.SystemColors.Control;
 		}
 
 	}

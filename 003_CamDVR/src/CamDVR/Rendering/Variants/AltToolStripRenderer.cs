@@ -1,14 +1,15 @@
 namespace CamDVR.Rendering.Variants
 {
 	/// <summary>
-	/// Alternative theme over the same base renderer as the default one.
+	/// Alternative theme over the same base renderer as the default one: light blue to steel blue.
 	/// </summary>
 	internal class AltToolStripRenderer : CamDVR.Rendering.ThemedToolStripRenderer
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public AltToolStripRenderer()
 		{
-			
+			colorBegin = System.Drawing.Color.LightSkyBlue;
+			colorEnd = System.Drawing.Color.SteelBlue;
 		}
 	}
 }
