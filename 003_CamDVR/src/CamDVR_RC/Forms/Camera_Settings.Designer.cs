@@ -14,7 +14,11 @@ namespace CamDVR_RC.Forms
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         #region Component Designer generated code
@@ -25,8 +29,6 @@ namespace CamDVR_RC.Forms
         /// </summary>
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            System.Windows.Forms.ColumnHeader resolutionHeader;
-            System.Windows.Forms.ColumnHeader qualityHeader;
             this.buttonCancel = new System.Windows.Forms.Button();
             this.labelQualityText = new System.Windows.Forms.Label();
             this.labelQualityValue = new System.Windows.Forms.Label();
@@ -50,8 +52,6 @@ namespace CamDVR_RC.Forms
             this.labelErrorServer = new System.Windows.Forms.Label();
             this.buttonShowErrorImages = new System.Windows.Forms.Button();
             this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
-            resolutionHeader = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
-            qualityHeader = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             ((System.ComponentModel.ISupportInitialize)(this.trackBarQuality)).BeginInit();
             this.tabControl.SuspendLayout();
             this.tabPageStream.SuspendLayout();
@@ -71,7 +71,7 @@ namespace CamDVR_RC.Forms
             // 
             // labelQualityText
             // 
-            this.labelQualityText.Location = new System.Drawing.Point(122, 298);
+            this.labelQualityText.Location = new System.Drawing.Point(122, 170);
             this.labelQualityText.Name = "labelQualityText";
             this.labelQualityText.Size = new System.Drawing.Size(56, 25);
             this.labelQualityText.TabIndex = 36;
@@ -80,7 +80,7 @@ namespace CamDVR_RC.Forms
             // 
             // labelQualityValue
             // 
-            this.labelQualityValue.Location = new System.Drawing.Point(184, 298);
+            this.labelQualityValue.Location = new System.Drawing.Point(184, 170);
             this.labelQualityValue.Name = "labelQualityValue";
             this.labelQualityValue.Size = new System.Drawing.Size(128, 25);
             this.labelQualityValue.TabIndex = 35;
@@ -89,7 +89,7 @@ namespace CamDVR_RC.Forms
             // 
             // labelImageQuality
             // 
-            this.labelImageQuality.Location = new System.Drawing.Point(8, 298);
+            this.labelImageQuality.Location = new System.Drawing.Point(8, 170);
             this.labelImageQuality.Name = "labelImageQuality";
             this.labelImageQuality.Size = new System.Drawing.Size(211, 25);
             this.labelImageQuality.TabIndex = 34;
@@ -98,7 +98,7 @@ namespace CamDVR_RC.Forms
             // 
             // trackBarQuality
             // 
-            this.trackBarQuality.Location = new System.Drawing.Point(8, 322);
+            this.trackBarQuality.Location = new System.Drawing.Point(8, 194);
             this.trackBarQuality.Maximum = 100;
             this.trackBarQuality.Minimum = 1;
             this.trackBarQuality.Name = "trackBarQuality";
@@ -112,8 +112,8 @@ namespace CamDVR_RC.Forms
             // listViewResolutions
             // 
             this.listViewResolutions.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            resolutionHeader,
-            qualityHeader});
+            this.columnResolution,
+            this.columnQuality});
             this.listViewResolutions.FullRowSelect = true;
             this.listViewResolutions.GridLines = true;
             this.listViewResolutions.Location = new System.Drawing.Point(8, 8);
@@ -303,8 +303,6 @@ namespace CamDVR_RC.Forms
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Kamera-Einstellungen";
-            resolutionHeader.Width = 90;
-            qualityHeader.Width = 150;
             ((System.ComponentModel.ISupportInitialize)(this.trackBarQuality)).EndInit();
             this.tabControl.ResumeLayout(false);
             this.tabPageStream.ResumeLayout(false);
