@@ -55,6 +55,8 @@ namespace CamDVR_Server
             return "ok";
         }
 
+        // One frame at a time: text drawing of libgdiplus (pango) crashes when threads draw together.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         private static MemoryStream Frame(int quality, int cameranr, Size resolution)
         {
             Size size = resolution.IsEmpty ? new Size(320, 240) : resolution;
