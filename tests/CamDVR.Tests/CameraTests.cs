@@ -1,0 +1,234 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CamDVR.Cameras;
+using CamDVR.Common;
+using CamDVR.Controls;
+using CamDVR_RC;
+using LordaVo.Controls;
+using LordaVo.IO;
+using LordaVo.Network.VideoNetwork;
+using Xunit;
+
+namespace CamDVR.Tests
+{
+    public class CameraTests
+    {
+        /// <summary>
+        /// The main window connected to the stand-in, its three cameras in the first slots.
+        /// </summary>
+        private static MainForm Connected()
+        {
+            StandIn.Start();
+            MainForm form = new MainForm(new[] { StandIn.Url });
+            Ui.Answer<msg_e>(DialogResult.Yes);
+            form.Show();
+            for (int i = 0; i < 50 && form.SetTabControl.ActiveSet.CntCameras < 3; i++)
+                Ui.Pump(100);
+            return form;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        private static ToolStripItem Item(ToolStripItemCollection items, string text)
+        {
+            return items.Cast<ToolStripItem>().First(i => i.Text == text);
+        }
+
+        private static Bitmap Filled(Color c)
+        {
+            Bitmap bmp = new Bitmap(64, 48);
+            using (Graphics g = Graphics.FromImage(bmp))
+                g.Clear(c);
+            return bmp;
+        }
+
+        [Fact]
+        public void ServerFramesReachAktBitmapAndTheSlotsPictureAndKeepChanging()
+        {
+            MainForm form = Connected();
+            try
+            {
+                Slot slot = form.SetTabControl.ActiveSet.Slots[0];
+                Camera_Base cam = slot.GetCam();
+                for (int i = 0; i < 30 && (cam.AktBitmap.IsNull || cam.PictureBox.Image == null); i++)
+                    Ui.Pump(100);
+                Bitmap first = cam.AktBitmap.TheValue;
+                Ui.Pump(1200);
+
+                Assert.Equal(cam.Resolution, cam.AktBitmap.GetBitmapSize());
+                Assert.NotSame(first, cam.AktBitmap.TheValue);
+                Assert.NotNull(cam.PictureBox.Image);
+                Assert.Same(slot, cam.PictureBox.Parent);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CameraMenuSettingsOkStoresQualitySizeAndIntervalAndTheServerSendsThatSize()
+        {
+            MainForm form = Connected();
+            try
+            {
+                Camera_Base cam = form.SetTabControl.ActiveSet.Slots[1].GetCam();
+                Item(cam.PictureBox.ContextMenuStrip.Items, "Einstellungen").PerformClick();
+                Ui.Pump(300);
+                CamDVR_RC.Forms.Camera_Settings dlg = Application.OpenForms.OfType<CamDVR_RC.Forms.Camera_Settings>().Single();
+                Find<TrackBar>(dlg, "trackBarQuality").Value = 40;
+                Find<ListView>(dlg, "listViewResolutions").Items[1].Selected = true;
+                Find<TextBox>(dlg, "textBoxSendTime").Text = "200";
+                Find<Button>(dlg, "buttonOK").PerformClick();
+                Ui.Pump(1000);
+
+                Assert.Equal(40, cam.Quality);
+                Assert.Equal(new Size(320, 240), cam.Resolution);
+                Assert.Equal(200, cam.ReceivingInterval_ms);
+                Assert.False(dlg.Visible);
+                Assert.Equal(new Size(320, 240), cam.AktBitmap.GetBitmapSize());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void EachToolbarButtonSwitchesItsStateAndButtonSetAllAndTheCopyMenuSwitchTheOtherCamera()
+        {
+            SetPanel panel = new SetPanel(new VN_Client_Remoting());
+            Form form = new Form();
+            form.Controls.Add(panel);
+            form.Show();
+            Slot a = panel.SetTabControl.ActiveSet.Slots[0], b = panel.SetTabControl.ActiveSet.Slots[1];
+            a.SetCam(new IP_Camera());
+            b.SetCam(new IP_Camera());
+            a.GetCam().mCapture.TheFilename.Dir = b.GetCam().mCapture.TheFilename.Dir = Path.Combine(Path.GetTempPath(), "cam6tgl");
+            Func<Slot, string, ToolStripButton> button = (s, n) => (ToolStripButton)s.Controls.OfType<ToolStrip>().Single().Items[n];
+            MainForm.SetAllRecord = MainForm.SetAllScheduler = MainForm.SetAllDetect = MainForm.SetAllTV = true;
+            try
+            {
+                foreach (var (name, state) in new (string, Func<CameraOrder, bool>)[] {
+                    ("toolbutton_Record", o => o.HistoryOn), ("toolbutton_Scheduler", o => o.IsParticipantOfLocalScheduler),
+                    ("toolbutton_Detector", o => o.Detector.Running), ("toolbutton_Preview", o => o.PreviewOn) })
+                {
+                    bool before = state(a.GetCam().order);
+                    button(a, name).PerformClick();
+                    Assert.Equal(new[] { !before, !before, !before, !before },
+                                 new[] { state(a.GetCam().order), button(a, name).Checked, state(b.GetCam().order), button(b, name).Checked });
+                }
+
+                MainForm.SetAllScheduler = false;
+                button(a, "toolbutton_Scheduler").PerformClick();
+                Assert.True(b.GetCam().order.IsParticipantOfLocalScheduler);
+                Item(((ToolStripMenuItem)Item(a.GetCam().PictureBox.ContextMenuStrip.Items, "Auf alle Kameras übertragen")).DropDownItems, "Scheduler").PerformClick();
+                Assert.False(b.GetCam().order.IsParticipantOfLocalScheduler);
+                Assert.False(button(b, "toolbutton_Scheduler").Checked);
+            }
+            finally
+            {
+                MainForm.SetAllRecord = MainForm.SetAllScheduler = MainForm.SetAllDetect = MainForm.SetAllTV = false;
+                a.GetCam().Dispose();
+                b.GetCam().Dispose();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void RecordSavesEachArrivingFrameAsJpgNamedByThePatternUntilItIsSwitchedOff()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "cam6rec");
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+            IP_Camera cam = new IP_Camera();
+            cam.mCapture.TheFilename.Dir = dir;
+            cam.mCapture.TheFilename.FilenamePattern = "P_yyyy_##";
+            cam.mCapture.TheFilename.Number = 7;
+            HistoryRecorderSet.HistoryRecorderSetOnSetChoose(cam.order);
+            for (int i = 0; i < 3; i++)
+            {
+                cam.BitmapArrived(Filled(Color.Red));
+                Thread.Sleep(200);
+            }
+            cam.order.DoHistoryOn(false, false, null);
+            Thread.Sleep(200);
+            cam.BitmapArrived(Filled(Color.Red));
+            Thread.Sleep(200);
+
+            string y = DateTime.Now.Year.ToString();
+            Assert.Equal(new[] { "P_" + y + "_00.jpg", "P_" + y + "_01.jpg", "P_" + y + "_02.jpg" },
+                         Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
+            using (Image img = Image.FromFile(Directory.GetFiles(dir)[0]))
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg.Guid, img.RawFormat.Guid);
+            cam.Dispose();
+        }
+
+        [Fact]
+        public void DetectorCountsAFrameAsMotionOnlyWhileRunningAndWhenItDiffersFromTheOneBefore()
+        {
+            IP_Camera cam = new IP_Camera();
+            cam.order.Detector.Start();
+            cam.BitmapArrived(Filled(Color.Black));
+            cam.BitmapArrived(Filled(Color.Black));
+            cam.BitmapArrived(Filled(Color.White));
+            cam.order.Detector.Stop(false);
+            cam.BitmapArrived(Filled(Color.Black));
+            Assert.Equal(1, cam.order.Detector.MotionCount);
+            cam.Dispose();
+        }
+
+        [Fact]
+        public void FilenameTokensNumberLimitAndResetAtStart()
+        {
+            Assert.Matches(@"^P_\d{4}-\d\d-\d\d_\d{6}_\d{3}_0042$", Filename.BuildDateTime("P_yyyy-MM-dd_HHmmss_fff_####", 42));
+            Assert.Equal(DateTime.Now.ToString("yy.MM.dd") + "_7", Filename.BuildDateTime("yy.MM.dd_#", 7));
+
+            Filename f = new Filename(".png") { Dir = "rec", FilenamePattern = "P#", MaxNumber = 2, UseMaxNumber = true };
+            string[] names = new string[4];
+            for (int i = 0; i < 4; i++, f.IncNumber())
+                names[i] = f.Build();
+            Assert.Equal(new[] { "P0.png", "P1.png", "P2.png", "P0.png" }.Select(n => Path.Combine("rec", n)), names);
+
+            f.Number = 2;
+            f.ResetAtStart = false;
+            f.Init();
+            Assert.Equal(2, f.Number);
+            f.ResetAtStart = true;
+            f.Init();
+            Assert.Equal(0, f.Number);
+        }
+
+        [Fact]
+        public void CaptureFormatAndFilenameComeBackFromTheSavedCamera()
+        {
+            IP_Camera cam = new IP_Camera();
+            Format f = cam.mCapture.TheFormat;
+            f.JPG = false;
+            f.PNG = f.BMP = true;
+            f.Quality = 33;
+            cam.mCapture.TheFilename.FilenamePattern = "P_###";
+            cam.mCapture.TheFilename.UseMaxNumber = true;
+            MyXML xml = new MyXML("CamDVR", "3.0");
+            cam.Save(xml);
+            string file = Path.Combine(Path.GetTempPath(), "cam6format.xml");
+            xml.Save(file);
+            MyXML back = new MyXML();
+            back.Load(file);
+
+            IP_Camera cam2 = new IP_Camera();
+            Assert.True(cam2.Load(back.GiveNode("IP_Camera")));
+            Format g = cam2.mCapture.TheFormat;
+            Assert.Equal(new object[] { false, true, false, false, true, 33 }, new object[] { g.JPG, g.PNG, g.TIFF, g.GIF, g.BMP, g.Quality });
+            Assert.Equal("P_###", cam2.mCapture.TheFilename.FilenamePattern);
+            Assert.True(cam2.mCapture.TheFilename.UseMaxNumber);
+        }
+    }
+}
