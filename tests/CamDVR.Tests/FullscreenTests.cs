@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using CamDVR.Cameras;
 using CamDVR.Controls;
@@ -40,6 +41,16 @@ namespace CamDVR.Tests
             fenster.DropDownItems[1].PerformClick();
             Assert.Same(fs, second.PictureBox.Parent);
             Assert.Same(slots[0], first.PictureBox.Parent);
+            Assert.Equal(0, slots[0].Controls.GetChildIndex(first.PictureBox));
+
+            // Window 1 gets the first picture; it loses the focus while the second slot is active.
+            slots[0].Command_Click(slots[0], EventArgs.Empty);
+            fenster.DropDownItems[0].PerformClick();
+            Fullscreen fs1 = Assert.IsType<Fullscreen>(first.PictureBox.Parent);
+            slots[1].Command_Click(slots[1], EventArgs.Empty);
+            typeof(Form).GetMethod("OnDeactivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fs1, new object[] { EventArgs.Empty });
+            Assert.Same(fs1, first.PictureBox.Parent);
+            Assert.Same(fs, second.PictureBox.Parent);
 
             form.Close();
             Assert.False(fs.Visible);

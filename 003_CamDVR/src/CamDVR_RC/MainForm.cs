@@ -556,22 +556,13 @@ namespace CamDVR_RC
         }
 
         /// <summary>
-        /// Shows the active slot's picture full size in the fullscreen window, on the secondary
-        /// screen where there is one; data is the window's index. The camera's picture box moves
-        /// into the window, the picture it showed before goes back to its slot.
+        /// Shows the fullscreen window full size, on the secondary screen where there is one;
+        /// data is the window's index.
         /// </summary>
         private void SecondDisplay(Fullscreen fs, object data)
         {
-            Slot slot = franzl.ActiveSlot();
             Screen screen = MyScreen.GetSecondaryScreen() ?? Screen.PrimaryScreen;
             fs.Bounds = screen.Bounds;
-            if (slot != null && slot.GetCam() != null && slot.GetCam().PictureBox.Parent != fs)
-            {
-                foreach (Slot s in GetAllSlots())
-                    if (s.GetCam() != null && s.GetCam().PictureBox.Parent == fs)
-                        s.InitPictureBox();
-                fs.Controls.Add(slot.GetCam().PictureBox);
-            }
             Fullscreen_Show(fs, EventArgs.Empty);
         }
 
@@ -590,11 +581,21 @@ namespace CamDVR_RC
         }
 
         /// <summary>
-        /// Fenster menu: sends the active slot to the fullscreen window of the entry.
+        /// Fenster menu: sends the active slot to the fullscreen window of the entry. The camera's
+        /// picture box moves into the window, the picture it showed before goes back to its slot.
         /// </summary>
         private void menuItem_Fenster_Click(object sender, EventArgs e)
         {
-            ShowFullscreen((Fullscreen)((ToolStripItem)sender).Tag, null);
+            Fullscreen fs = (Fullscreen)((ToolStripItem)sender).Tag;
+            Slot slot = franzl.ActiveSlot();
+            if (slot != null && slot.GetCam() != null && slot.GetCam().PictureBox.Parent != fs)
+            {
+                foreach (Slot s in GetAllSlots())
+                    if (s.GetCam() != null && s.GetCam().PictureBox.Parent == fs)
+                        s.InitPictureBox();
+                fs.Controls.Add(slot.GetCam().PictureBox);
+            }
+            ShowFullscreen(fs, null);
         }
 
         #endregion

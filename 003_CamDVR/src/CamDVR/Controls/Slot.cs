@@ -204,7 +204,6 @@ namespace CamDVR.Controls
             if (cam != null)
             {
                 this.InitPictureBox();
-                cam.PictureBox.BringToFront();
                 cam.Activate();
                 this.Text = cam.DisplayName;
             }
@@ -402,6 +401,7 @@ namespace CamDVR.Controls
             {
                 this.Controls.Add(this.TheCamera.PictureBox);
                 this.TheCamera.PictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
+                this.TheCamera.PictureBox.BringToFront();
 
                 this.TheCamera.PictureBox.BackColor = System.Drawing.Color.Black;
                 this.TheCamera.PictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
