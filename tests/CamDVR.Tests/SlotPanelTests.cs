@@ -25,7 +25,11 @@ namespace CamDVR.Tests
         [Fact]
         public void MiddleClickAddsAPageRightClickRemovesItAndTwoSlotsSwapTheirCameras()
         {
-            SetTabControl tabs = new SetPanel(new VN_Client_Remoting()).SetTabControl;
+            SetPanel panel = new SetPanel(new VN_Client_Remoting());
+            Form form = new Form();
+            form.Controls.Add(panel);
+            form.Show();
+            SetTabControl tabs = panel.SetTabControl;
             Click(tabs, MouseButtons.Middle);
             Assert.Equal(new[] { "Page 1", "Page 2" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
             Assert.Equal(9, tabs.ActiveSet.Slots.Count);
@@ -40,10 +44,13 @@ namespace CamDVR.Tests
             Assert.Same(tabs.ChangeSlot2, cam.PictureBox.Parent);
             cam.Dispose();
 
+            tabs.SelectedIndex = 0;
             Click(tabs, MouseButtons.Right);
-            Assert.Equal(1, tabs.CntTabPages);
+            Assert.Equal("Page 2", tabs.ActivePage.Text);
+            Assert.True(tabs.ActivePage.Visible);
             Click(tabs, MouseButtons.Right);
             Assert.Equal("Page 1", tabs.ActivePage.Text);
+            form.Close();
         }
 
         [Fact]
@@ -65,6 +72,7 @@ namespace CamDVR.Tests
                 slot2.Command_Click(slot2, EventArgs.Empty);
                 Assert.True(slot2.MarkAsSelected);
                 Assert.False(form.SetTabControl.ActiveSet.Slots[0].MarkAsSelected);
+                Assert.Null(form.SetTabControl.ActiveSet.Slots[8].MyPictureBox.ContextMenuStrip);
 
                 Console.SetOut(printed);
                 ToolStripMenuItem kamera = (ToolStripMenuItem)form.MainMenuStrip.Items[1];

@@ -198,8 +198,12 @@ namespace CamDVR.Controls
         {
             int lst = SelectedIndex;
             SetPage removed = (SetPage) TabPages[SelectedIndex];
+            // The first page hands the selection to the page that takes its place, so that one is
+            // shown and selected.
+            if ( lst == 0 && CntTabPages > 1 )
+                SelectedIndex = 1;
 
-            ((SetPage) TabPages[SelectedIndex]).DelPage();
+            removed.DelPage();
             if ( PageRemoved != null )
                 PageRemoved(removed, lst);
             // Keeps at least one page, so ActivePage and ActiveSet keep something to refer to.
@@ -209,8 +213,7 @@ namespace CamDVR.Controls
                 return;
             }
 
-            // Selects the page to the left of the removed one; when the first page was removed,
-            // the control's own selection is kept.
+            // Selects the page to the left of the removed one.
             if ( lst > 0 )
                 SelectedIndex = lst - 1;
         }

@@ -36,7 +36,6 @@ namespace CamDVR.Controls
             // pictureBox
             // 
             this.pictureBox.BackColor = System.Drawing.Color.Black;
-            this.pictureBox.ContextMenuStrip = this.cameraContextMenu;
             this.pictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pictureBox.Name = "pictureBox";
             this.pictureBox.TabStop = false;
