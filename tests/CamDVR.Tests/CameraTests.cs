@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -149,6 +150,7 @@ namespace CamDVR.Tests
             if (Directory.Exists(dir))
                 Directory.Delete(dir, true);
             IP_Camera cam = new IP_Camera();
+            cam.Quality = 35;
             cam.mCapture.TheFilename.Dir = dir;
             cam.mCapture.TheFilename.FilenamePattern = "P_yyyy_##";
             cam.mCapture.TheFilename.Number = 7;
@@ -166,8 +168,11 @@ namespace CamDVR.Tests
             string y = DateTime.Now.Year.ToString();
             Assert.Equal(new[] { "P_" + y + "_00.jpg", "P_" + y + "_01.jpg", "P_" + y + "_02.jpg" },
                          Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
-            using (Image img = Image.FromFile(Directory.GetFiles(dir)[0]))
-                Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg.Guid, img.RawFormat.Guid);
+            EncoderParameters quality = new EncoderParameters(1);
+            quality.Param[0] = new EncoderParameter(Encoder.Quality, 35L);
+            MemoryStream jpg = new MemoryStream();
+            Filled(Color.Red).Save(jpg, ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid), quality);
+            Assert.Equal(jpg.ToArray(), File.ReadAllBytes(Directory.GetFiles(dir)[0]));
             cam.Dispose();
         }
 

@@ -60,7 +60,6 @@ namespace CamDVR.Actions
 			TheFilename = new Filename(".jpg");
 			TheFormat = new Format();
 			TheFormat.JPG = true;
-			TheFormat.Quality = cam.Quality;
 		}
 
 		/// <summary>
@@ -132,7 +131,7 @@ namespace CamDVR.Actions
 			if (TheFormat.JPG)
 			{
 				EncoderParameters p = new EncoderParameters(1);
-				p.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)TheFormat.Quality);
+				p.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)m_Camera.Quality);
 				bmp.Save(filename + ".jpg", Array.Find(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == ImageFormat.Jpeg.Guid), p);
 			}
 			if (TheFormat.PNG)
