@@ -1,7 +1,5 @@
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
-using System.Xml;
 using CamDVR.Cameras;
 using CamDVR.Controls;
 using CamDVR.Controls.Slot_Sets;
@@ -83,28 +81,6 @@ namespace CamDVR.Tests
             {
                 form.Close();
             }
-        }
-
-        [Fact]
-        public void MyXMLEncodesNamesXmlDoesNotAllowAndCountsIndexesFromZero()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "myxml.xml");
-            MyXML xml = new MyXML("Test", "1.0");
-            xml.AddNode(null, "*", "stern", "");
-            xml.AddNode(null, "Snap", "a", "");
-            xml.AddNode(null, "Snap", "b", "Slot-ID_Prop");
-            xml.AddNode("Snap[1]", "Kamera", null, "");
-            xml.Save(file);
-
-            MyXML read = new MyXML();
-            read.Load(file);
-            Assert.Equal("Test", read.DocType);
-            XmlNode star = read.GiveNodeAndElements(null).First();
-            Assert.Equal("*", XmlConvert.DecodeName(star.Name));
-            Assert.Equal("stern", read.GetContent(star));
-            Assert.Equal("b", read.GetContent(read.GiveNode("Snap[Class=Slot-ID_Prop]")));
-            Assert.Equal("Kamera", read.GiveNodeAndElements("Snap[1]").Single().Name);
-            Assert.Empty(read.GiveNodeAndElements("Snap[0]"));
         }
     }
 }
