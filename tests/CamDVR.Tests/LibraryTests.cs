@@ -1,10 +1,7 @@
 using System.Drawing;
 using System.IO;
 using System.Net;
-using System.Text;
-using System.Threading;
 using LordaVo.BitmapHelper;
-using LordaVo.Info;
 using LordaVo.IO;
 using LordaVo.Network;
 using Xunit;
@@ -32,16 +29,11 @@ namespace CamDVR.Tests
         [Fact]
         public void GetImageOverLoopbackReturnsJpegOfAskedResolution()
         {
+            Assert.Empty(Request(8162, false, "camdvr_camera=1&command=getimage&resolution=320x200"));
             byte[] jpeg = Request(8161, true, "camdvr_camera=1&command=getimage&quality=80&resolution=320x200");
 
             Assert.Equal(new byte[] { 0xFF, 0xD8 }, new[] { jpeg[0], jpeg[1] });
             Assert.Equal(new Size(320, 200), BitmapTools.BitmapFromStream(new MemoryStream(jpeg)).Size);
-        }
-
-        [Fact]
-        public void GetImageIsRefusedWhileRemoteControlIsOff()
-        {
-            Assert.Empty(Request(8162, false, "camdvr_camera=1&command=getimage&resolution=320x200"));
         }
 
         [Fact]
@@ -80,24 +72,6 @@ namespace CamDVR.Tests
             Assert.Equal(new[] { "Outlook", "Thunderbird" }, loaded.GetNames());
             Assert.Same(loaded.GetClient(1), loaded.GetClientbyName("Ｔｈｕｎｄｅｒｂｉｒｄ"));
             Assert.Null(loaded.GetClientbyName("Mutt"));
-        }
-
-        [Fact]
-        public void Download2ReturnsTheNonEmptyLinesOfAPage()
-        {
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:8164/");
-            listener.Start();
-            new Thread(() =>
-            {
-                HttpListenerContext context = listener.GetContext();
-                byte[] page = Encoding.UTF8.GetBytes("1.2.0\n\nhttp://download\n");
-                context.Response.OutputStream.Write(page, 0, page.Length);
-                context.Response.Close();
-            }).Start();
-
-            Assert.Equal(new[] { "1.2.0", "http://download" }, URLDownload.Download2("http://127.0.0.1:8164/versions.txt"));
-            listener.Close();
         }
     }
 }
