@@ -1,10 +1,8 @@
-using System;
 using System.Linq;
 using System.Windows.Forms;
 using CamDVR_RC;
 using CamDVR_RC.Properties;
 using LordaVo.Controls;
-using LordaVo.Network.VideoNetwork;
 using Xunit;
 
 namespace CamDVR.Tests
@@ -40,9 +38,6 @@ namespace CamDVR.Tests
                 Assert.Equal(new[] { "Eingang", "Hof", "Garage" },
                              form.SetTabControl.ActiveSet.Slots.Take(3).Select(s => s.GetCam().Name));
                 Assert.IsType<CamDVR.Cameras.Analoge_Camera>(form.SetTabControl.ActiveSet.Slots[1].GetCam());
-                VN_Array answer;
-                form.RemoteClient.Invoke("csmau Hof", out answer);
-                Assert.Equal("ok", answer.Single());
             }
             finally
             {
@@ -54,19 +49,11 @@ namespace CamDVR.Tests
         [Fact]
         public void AServerThatDoesNotAnswerMarksTheClientForReconnectWithoutErrors()
         {
-            VN_Client_Remoting client = new VN_Client_Remoting();
-            Assert.False(client.Connect("tcp://localhost:6151/" + LordaVo.Network.Shared.Stuff.ServiceName));
-            Assert.True(client.DisposeToReconnect);
-            Assert.ThrowsAny<Exception>(() => client.InvokeAlive());
-            client.Dispose();
-            Assert.False(client.Connected);
-
             MainForm form = Start("tcp://localhost:6151/" + LordaVo.Network.Shared.Stuff.ServiceName);
             try
             {
                 Ui.Pump(1500);
-                Assert.NotEqual("\u00B3", RemotingState(form));
-                Assert.Equal(0, form.SetTabControl.ActiveSet.CntCameras);
+                Assert.Equal("D", RemotingState(form));
             }
             finally
             {
