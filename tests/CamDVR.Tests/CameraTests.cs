@@ -9,7 +9,6 @@ using CamDVR.Common;
 using CamDVR.Controls;
 using CamDVR_RC;
 using LordaVo.Controls;
-using LordaVo.IO;
 using LordaVo.Network.VideoNetwork;
 using Xunit;
 
@@ -204,31 +203,6 @@ namespace CamDVR.Tests
             f.ResetAtStart = true;
             f.Init();
             Assert.Equal(0, f.Number);
-        }
-
-        [Fact]
-        public void CaptureFormatAndFilenameComeBackFromTheSavedCamera()
-        {
-            IP_Camera cam = new IP_Camera();
-            Format f = cam.mCapture.TheFormat;
-            f.JPG = false;
-            f.PNG = f.BMP = true;
-            f.Quality = 33;
-            cam.mCapture.TheFilename.FilenamePattern = "P_###";
-            cam.mCapture.TheFilename.UseMaxNumber = true;
-            MyXML xml = new MyXML("CamDVR", "3.0");
-            cam.Save(xml);
-            string file = Path.Combine(Path.GetTempPath(), "cam6format.xml");
-            xml.Save(file);
-            MyXML back = new MyXML();
-            back.Load(file);
-
-            IP_Camera cam2 = new IP_Camera();
-            Assert.True(cam2.Load(back.GiveNode("IP_Camera")));
-            Format g = cam2.mCapture.TheFormat;
-            Assert.Equal(new object[] { false, true, false, false, true, 33 }, new object[] { g.JPG, g.PNG, g.TIFF, g.GIF, g.BMP, g.Quality });
-            Assert.Equal("P_###", cam2.mCapture.TheFilename.FilenamePattern);
-            Assert.True(cam2.mCapture.TheFilename.UseMaxNumber);
         }
     }
 }

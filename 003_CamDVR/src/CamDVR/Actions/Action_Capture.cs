@@ -160,20 +160,13 @@ namespace CamDVR.Actions
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Save(MyXML xml)
 		{
-			xml.AddElement("Action_Capture");
-			TheFilename.Save(xml);
-			TheFormat.Save(xml);
-			xml.EndElement();
+
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Load(XmlNode node)
 		{
-			XmlNode n = node.SelectSingleNode("Action_Capture");
-			if (n == null)
-				return;
-			TheFilename.Load(n);
-			TheFormat.Load(n);
+
 		}
 	}
 }

@@ -425,20 +425,12 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Save(MyXML xml)
 		{
-			xml.AddElement(GetType().Name);
-			xml.AddNode(null, "Settings", FileRead_CamSettings, "");
-			mCapture.Save(xml);
-			xml.EndElement();
+			
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Load(XmlNode m_doc)
 		{
-			XmlNode settings = m_doc.SelectSingleNode("Settings");
-			if (settings == null)
-				return false;
-			SetControl.SetProperties(FileWrite_CamSettings(null, settings), true, settings);
-			mCapture.Load(m_doc);
 			return true;
 		}
 

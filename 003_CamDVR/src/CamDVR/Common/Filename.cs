@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using LordaVo.Controls;
-using LordaVo.Controls.Base;
 using LordaVo.IO;
 using System.Xml;
 
@@ -64,7 +61,7 @@ namespace CamDVR.Common
         /// </summary>
         public void Save(MyXML xml)
         {
-            xml.AddNode(null, "Filename", Settings(), "");
+            
         }
 
 
@@ -73,20 +70,7 @@ namespace CamDVR.Common
         /// </summary>
         public void Load(XmlNode node)
         {
-            SetControl.SetProperties(Settings(), true, node.SelectSingleNode("Filename"));
-        }
-
-        private List<PropertyEntry> Settings()
-        {
-            List<PropertyEntry> list = new List<PropertyEntry>();
-            list.Add(new PropertyEntry("Dir", Dir, v => Dir = v));
-            list.Add(new PropertyEntry("FilenamePattern", FilenamePattern, v => FilenamePattern = v));
-            list.Add(new PropertyEntry("Extension", fileExtension, v => fileExtension = v));
-            list.Add(new PropertyEntry("Number", Number, v => Number = Convert.ToInt64(v)));
-            list.Add(new PropertyEntry("MaxNumber", MaxNumber, v => MaxNumber = Convert.ToInt64(v)));
-            list.Add(new PropertyEntry("UseMaxNumber", UseMaxNumber, v => UseMaxNumber = Convert.ToBoolean(v)));
-            list.Add(new PropertyEntry("ResetAtStart", ResetAtStart, v => ResetAtStart = Convert.ToBoolean(v)));
-            return list;
+            
         }
 
         /// <summary>

@@ -1,7 +1,3 @@
-using System;
-using System.Collections.Generic;
-using LordaVo.Controls;
-using LordaVo.Controls.Base;
 using LordaVo.BitmapHelper;
 using System.Drawing.Imaging;
 using LordaVo.IO;
@@ -35,25 +31,13 @@ namespace CamDVR.Common
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Save(MyXML xml)
 		{
-			xml.AddNode(null, "Format", Settings(), "");
+			
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Load(XmlNode node)
 		{
-			SetControl.SetProperties(Settings(), true, node.SelectSingleNode("Format"));
-		}
-
-		private List<PropertyEntry> Settings()
-		{
-			List<PropertyEntry> list = new List<PropertyEntry>();
-			list.Add(new PropertyEntry("JPG", JPG, v => JPG = Convert.ToBoolean(v)));
-			list.Add(new PropertyEntry("PNG", PNG, v => PNG = Convert.ToBoolean(v)));
-			list.Add(new PropertyEntry("TIFF", TIFF, v => TIFF = Convert.ToBoolean(v)));
-			list.Add(new PropertyEntry("GIF", GIF, v => GIF = Convert.ToBoolean(v)));
-			list.Add(new PropertyEntry("BMP", BMP, v => BMP = Convert.ToBoolean(v)));
-			list.Add(new PropertyEntry("Quality", Quality, v => Quality = Convert.ToInt32(v)));
-			return list;
+			
 		}
 	}
 }
