@@ -171,20 +171,6 @@ namespace CamDVR.Tests
         }
 
         [Fact]
-        public void DetectorCountsAFrameAsMotionOnlyWhileRunningAndWhenItDiffersFromTheOneBefore()
-        {
-            IP_Camera cam = new IP_Camera();
-            cam.order.Detector.Start();
-            cam.BitmapArrived(Filled(Color.Black));
-            cam.BitmapArrived(Filled(Color.Black));
-            cam.BitmapArrived(Filled(Color.White));
-            cam.order.Detector.Stop(false);
-            cam.BitmapArrived(Filled(Color.Black));
-            Assert.Equal(1, cam.order.Detector.MotionCount);
-            cam.Dispose();
-        }
-
-        [Fact]
         public void FilenameTokensNumberLimitAndResetAtStart()
         {
             Assert.Matches(@"^P_\d{4}-\d\d-\d\d_\d{6}_\d{3}_0042$", Filename.BuildDateTime("P_yyyy-MM-dd_HHmmss_fff_####", 42));

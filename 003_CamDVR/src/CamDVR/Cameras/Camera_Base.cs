@@ -362,7 +362,6 @@ namespace CamDVR.Cameras
 		{
 			m_LastSize = bmp.Size;
 			m_LastTime.Start();
-			order.Detector.Compare(bmp);
 			AktBitmap.TheValue = bmp;
 			if (order.PreviewOn)
 				Action_Preview(AktBitmap.GetBitmapCopy());
