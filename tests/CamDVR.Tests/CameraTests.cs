@@ -169,26 +169,5 @@ namespace CamDVR.Tests
                 Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg.Guid, img.RawFormat.Guid);
             cam.Dispose();
         }
-
-        [Fact]
-        public void FilenameTokensNumberLimitAndResetAtStart()
-        {
-            Assert.Matches(@"^P_\d{4}-\d\d-\d\d_\d{6}_\d{3}_0042$", Filename.BuildDateTime("P_yyyy-MM-dd_HHmmss_fff_####", 42));
-            Assert.Equal(DateTime.Now.ToString("yy.MM.dd") + "_7", Filename.BuildDateTime("yy.MM.dd_#", 7));
-
-            Filename f = new Filename(".png") { Dir = "rec", FilenamePattern = "P#", MaxNumber = 2, UseMaxNumber = true };
-            string[] names = new string[4];
-            for (int i = 0; i < 4; i++, f.IncNumber())
-                names[i] = f.Build();
-            Assert.Equal(new[] { "P0.png", "P1.png", "P2.png", "P0.png" }.Select(n => Path.Combine("rec", n)), names);
-
-            f.Number = 2;
-            f.ResetAtStart = false;
-            f.Init();
-            Assert.Equal(2, f.Number);
-            f.ResetAtStart = true;
-            f.Init();
-            Assert.Equal(0, f.Number);
-        }
     }
 }

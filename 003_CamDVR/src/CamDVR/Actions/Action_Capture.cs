@@ -123,7 +123,7 @@ namespace CamDVR.Actions
 		}
 
 		/// <summary>
-		/// Saves the frame once in each chosen format; filename is without extension.
+		/// Saves the frame as JPG when that format is chosen; filename is without extension.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SaveBitmap(Bitmap bmp, string filename)
@@ -135,14 +135,6 @@ namespace CamDVR.Actions
 				p.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)TheFormat.Quality);
 				bmp.Save(filename + ".jpg", Array.Find(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == ImageFormat.Jpeg.Guid), p);
 			}
-			if (TheFormat.PNG)
-				bmp.Save(filename + ".png", ImageFormat.Png);
-			if (TheFormat.TIFF)
-				bmp.Save(filename + ".tif", ImageFormat.Tiff);
-			if (TheFormat.GIF)
-				bmp.Save(filename + ".gif", ImageFormat.Gif);
-			if (TheFormat.BMP)
-				bmp.Save(filename + ".bmp", ImageFormat.Bmp);
 		}
 
 		/// <summary>

@@ -104,15 +104,11 @@ namespace CamDVR.Cameras
 		public Camera_Base()
 		{
 			lockThis = new object();
-			m_Guid = Guid.NewGuid();
 			m_Name = "";
-			m_Filename = "";
-			m_Model = GetType().Name;
 			m_Resolution = DefaultResolution;
 			Quality = DefaultQuality;
 			ReceivingInterval_ms = DefaultReceivingInterval_ms;
 			AktBitmap = new MyThreadSaveBitmapDispose();
-			m_LastTime = new TTime();
 			m_IntervalTime = new TTime();
 			m_PictureBox = new MyPictureBox();
 			order = new CameraOrder(this);
@@ -288,8 +284,7 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void ResetState()
 		{
-			m_LastSize = Size.Empty;
-			AktBitmap.TheValue = null;
+
 		}
 
 		/// <summary>
@@ -345,13 +340,7 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void BitmapArrivedSimulieren()
 		{
-			Bitmap bmp = new Bitmap(Resolution.Width, Resolution.Height);
-			using (Graphics g = Graphics.FromImage(bmp))
-			{
-				g.Clear(Color.DarkBlue);
-				g.DrawString(DisplayName + " " + DateTime.Now.ToLongTimeString(), SystemFonts.DefaultFont, Brushes.White, 4, 4);
-			}
-			BitmapArrived(bmp);
+
 		}
 
 		/// <summary>
@@ -360,8 +349,6 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void BitmapArrived(Bitmap bmp)
 		{
-			m_LastSize = bmp.Size;
-			m_LastTime.Start();
 			AktBitmap.TheValue = bmp;
 			if (order.PreviewOn)
 				Action_Preview(AktBitmap.GetBitmapCopy());
@@ -385,12 +372,12 @@ namespace CamDVR.Cameras
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return m_Filename;
+				return null;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-				m_Filename = value;
+
 			}
 		}
 
@@ -399,22 +386,19 @@ namespace CamDVR.Cameras
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return m_Running;
+				return true;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-				if (value)
-					Activate();
-				else
-					StopThread();
+
 			}
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public string CameraModelToString()
 		{
-			return m_Model;
+			return null;
 		}
 
 

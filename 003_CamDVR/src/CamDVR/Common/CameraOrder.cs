@@ -60,11 +60,6 @@ namespace CamDVR.Common
             PreviewOn = true;
         }
 
-        public Camera_Base Camera
-        {
-            get { return m_Camera; }
-        }
-
         public Detector Detector { get; private set; }
 
         public bool HistoryOn { get; private set; }
@@ -77,11 +72,11 @@ namespace CamDVR.Common
         }
 
         /// <summary>
-        /// Turns recording on or off; with restart a running recording starts again.
+        /// Turns recording on or off.
         /// </summary>
         public void DoHistoryOn(bool on, bool restart, object reason)
         {
-            bool start = on && (!HistoryOn || restart);
+            bool start = on && !HistoryOn;
             HistoryOn = on;
             if (start)
                 m_Camera.mCapture.StartSaving();

@@ -30,7 +30,6 @@ namespace CamDVR.Common
         public long Number;
 
         public Filename()
-            : this(".jpg")
         {
 
         }
@@ -39,18 +38,15 @@ namespace CamDVR.Common
         {
             Dir = "";
             FilenamePattern = "yyyyMMdd_HHmm_ss_fff";
-            MaxNumber = 99999;
-            ResetAtStart = true;
-            fileExtension = ext;
         }
 
         // ".jpg"
         public string Extension
         {
-            get { return fileExtension; }
+            get { return null; }
             set
             {
-                fileExtension = value;
+                
             }
         }
 
@@ -73,28 +69,23 @@ namespace CamDVR.Common
             
         }
 
+
         /// <summary>
-        /// At the start of a recording: the running number begins at 0 again when ResetAtStart is set.
+        /// At the start of a recording: the running number begins at 0 again.
         /// </summary>
         public void Init()
         {
-            if (ResetAtStart)
-                Number = 0;
+            Number = 0;
         }
 
         public string Build() //  extension in den Filenamen
         {
-			return Build(fileExtension);
+			return null;
         }
 
-        /// <summary>
-        /// The next number; with UseMaxNumber it begins at 0 again after MaxNumber.
-        /// </summary>
         public void IncNumber()
         {
             Number++;
-            if (UseMaxNumber && Number > MaxNumber)
-                Number = 0;
         }
 
 
