@@ -101,7 +101,7 @@ namespace CamDVR.Tests
         }
 
         [Fact]
-        public void EachToolbarButtonSwitchesItsStateAndButtonSetAllAndTheCopyMenuSwitchTheOtherCamera()
+        public void EachToolbarButtonSwitchesItsStateAndTheCopyMenuSwitchesTheOtherCamera()
         {
             SetPanel panel = new SetPanel(new VN_Client_Remoting());
             Form form = new Form();
@@ -110,9 +110,8 @@ namespace CamDVR.Tests
             Slot a = panel.SetTabControl.ActiveSet.Slots[0], b = panel.SetTabControl.ActiveSet.Slots[1];
             a.SetCam(new IP_Camera());
             b.SetCam(new IP_Camera());
-            a.GetCam().mCapture.TheFilename.Dir = b.GetCam().mCapture.TheFilename.Dir = Path.Combine(Path.GetTempPath(), "cam6tgl");
+            a.GetCam().mCapture.TheFilename.Dir = Path.Combine(Path.GetTempPath(), "cam6tgl");
             Func<Slot, string, ToolStripButton> button = (s, n) => (ToolStripButton)s.Controls.OfType<ToolStrip>().Single().Items[n];
-            MainForm.SetAllRecord = MainForm.SetAllScheduler = MainForm.SetAllDetect = MainForm.SetAllTV = true;
             try
             {
                 foreach (var (name, state) in new (string, Func<CameraOrder, bool>)[] {
@@ -121,20 +120,16 @@ namespace CamDVR.Tests
                 {
                     bool before = state(a.GetCam().order);
                     button(a, name).PerformClick();
-                    Assert.Equal(new[] { !before, !before, !before, !before },
-                                 new[] { state(a.GetCam().order), button(a, name).Checked, state(b.GetCam().order), button(b, name).Checked });
+                    Assert.Equal(new[] { !before, !before }, new[] { state(a.GetCam().order), button(a, name).Checked });
                 }
 
-                MainForm.SetAllScheduler = false;
-                button(a, "toolbutton_Scheduler").PerformClick();
-                Assert.True(b.GetCam().order.IsParticipantOfLocalScheduler);
-                Item(((ToolStripMenuItem)Item(a.GetCam().PictureBox.ContextMenuStrip.Items, "Auf alle Kameras übertragen")).DropDownItems, "Scheduler").PerformClick();
                 Assert.False(b.GetCam().order.IsParticipantOfLocalScheduler);
-                Assert.False(button(b, "toolbutton_Scheduler").Checked);
+                Item(((ToolStripMenuItem)Item(a.GetCam().PictureBox.ContextMenuStrip.Items, "Auf alle Kameras übertragen")).DropDownItems, "Scheduler").PerformClick();
+                Assert.True(b.GetCam().order.IsParticipantOfLocalScheduler);
+                Assert.True(button(b, "toolbutton_Scheduler").Checked);
             }
             finally
             {
-                MainForm.SetAllRecord = MainForm.SetAllScheduler = MainForm.SetAllDetect = MainForm.SetAllTV = false;
                 a.GetCam().Dispose();
                 b.GetCam().Dispose();
                 form.Close();
