@@ -91,6 +91,10 @@ namespace CamDVR.Cameras
 
 		private Thread m_Thread;
 
+		private CameraOrder m_Order;
+
+		private string m_Text;
+
 		/// <summary>
 		/// Defaults for new cameras, saved with the layout.
 		/// </summary>
@@ -111,16 +115,32 @@ namespace CamDVR.Cameras
 			AktBitmap = new MyThreadSaveBitmapDispose();
 			m_IntervalTime = new TTime();
 			m_PictureBox = new MyPictureBox();
-			order = new CameraOrder(this);
+			m_Order = new CameraOrder(this);
 			mCapture = new Action_Capture(this);
 		}
 
-		public CameraOrder order { get; private set; }
+		public CameraOrder order
+		{
+			get
+			{
+				return m_Order;
+			}
+		}
 
 		/// <summary>
 		/// Text of the camera in its slot, the slot ID ("page,slot").
 		/// </summary>
-		public string Text { get; set; }
+		public string Text
+		{
+			get
+			{
+				return m_Text;
+			}
+			set
+			{
+				m_Text = value;
+			}
+		}
 
 		public Size Resolution
 		{

@@ -8,7 +8,14 @@ namespace CamDVR.Common
     /// </summary>
     public class CameraOrder
     {
+        #region attributes
         private Camera_Base m_Camera;
+
+        private Detector m_Detector;
+
+        private bool m_HistoryOn;
+
+        private bool m_PreviewOn;
 
         public string Cameratype;
         public string ConfigurationFile;
@@ -52,20 +59,48 @@ namespace CamDVR.Common
         public string SchedulerOffCommand;
 
         public bool IsParticipantOfLocalScheduler;
+        #endregion
 
+        #region constructor
         public CameraOrder(Camera_Base camera)
         {
             m_Camera = camera;
-            Detector = new Detector();
-            PreviewOn = true;
+            m_Detector = new Detector();
+            m_PreviewOn = true;
+        }
+        #endregion
+
+        #region properties
+        public Detector Detector
+        {
+            get
+            {
+                return m_Detector;
+            }
         }
 
-        public Detector Detector { get; private set; }
+        public bool HistoryOn
+        {
+            get
+            {
+                return m_HistoryOn;
+            }
+        }
 
-        public bool HistoryOn { get; private set; }
+        public bool PreviewOn
+        {
+            get
+            {
+                return m_PreviewOn;
+            }
+            set
+            {
+                m_PreviewOn = value;
+            }
+        }
+        #endregion
 
-        public bool PreviewOn { get; internal set; }
-
+        #region public methods
         public void Activate()
         {
             m_Camera.Activate();
@@ -76,10 +111,11 @@ namespace CamDVR.Common
         /// </summary>
         public void DoHistoryOn(bool on, bool restart, object reason)
         {
-            bool start = on && !HistoryOn;
-            HistoryOn = on;
+            bool start = on && !m_HistoryOn;
+            m_HistoryOn = on;
             if (start)
                 m_Camera.mCapture.StartSaving();
         }
+        #endregion
     }
 }

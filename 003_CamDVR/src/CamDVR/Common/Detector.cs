@@ -5,16 +5,30 @@ namespace CamDVR.Common
     /// </summary>
     public class Detector
     {
-        public bool Running { get; private set; }
+        #region attributes
+        private bool m_Running;
+        #endregion
 
+        #region properties
+        public bool Running
+        {
+            get
+            {
+                return m_Running;
+            }
+        }
+        #endregion
+
+        #region public methods
         public void Start()
         {
-            Running = true;
+            m_Running = true;
         }
 
         public void Stop(bool wait)
         {
-            Running = false;
+            m_Running = false;
         }
+        #endregion
     }
 }
