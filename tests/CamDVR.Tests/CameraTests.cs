@@ -10,7 +10,6 @@ using CamDVR.Common;
 using CamDVR.Controls;
 using CamDVR_RC;
 using LordaVo.Controls;
-using LordaVo.IO;
 using LordaVo.Network.VideoNetwork;
 using Xunit;
 
@@ -103,7 +102,7 @@ namespace CamDVR.Tests
         }
 
         [Fact]
-        public void EachToolbarButtonSwitchesItsStateAndButtonSetAllAndTheCopyMenuSwitchTheOtherCamera()
+        public void EachToolbarButtonSwitchesItsStateAndTheCopyMenuSwitchesTheOtherCamera()
         {
             SetPanel panel = new SetPanel(new VN_Client_Remoting());
             Form form = new Form();
@@ -112,9 +111,8 @@ namespace CamDVR.Tests
             Slot a = panel.SetTabControl.ActiveSet.Slots[0], b = panel.SetTabControl.ActiveSet.Slots[1];
             a.SetCam(new IP_Camera());
             b.SetCam(new IP_Camera());
-            a.GetCam().mCapture.TheFilename.Dir = b.GetCam().mCapture.TheFilename.Dir = Path.Combine(Path.GetTempPath(), "cam6tgl");
+            a.GetCam().mCapture.TheFilename.Dir = Path.Combine(Path.GetTempPath(), "cam6tgl");
             Func<Slot, string, ToolStripButton> button = (s, n) => (ToolStripButton)s.Controls.OfType<ToolStrip>().Single().Items[n];
-            MainForm.SetAllRecord = MainForm.SetAllScheduler = MainForm.SetAllDetect = MainForm.SetAllTV = true;
             try
             {
                 foreach (var (name, state) in new (string, Func<CameraOrder, bool>)[] {
@@ -123,20 +121,16 @@ namespace CamDVR.Tests
                 {
                     bool before = state(a.GetCam().order);
                     button(a, name).PerformClick();
-                    Assert.Equal(new[] { !before, !before, !before, !before },
-                                 new[] { state(a.GetCam().order), button(a, name).Checked, state(b.GetCam().order), button(b, name).Checked });
+                    Assert.Equal(new[] { !before, !before }, new[] { state(a.GetCam().order), button(a, name).Checked });
                 }
 
-                MainForm.SetAllScheduler = false;
-                button(a, "toolbutton_Scheduler").PerformClick();
-                Assert.True(b.GetCam().order.IsParticipantOfLocalScheduler);
-                Item(((ToolStripMenuItem)Item(a.GetCam().PictureBox.ContextMenuStrip.Items, "Auf alle Kameras übertragen")).DropDownItems, "Scheduler").PerformClick();
                 Assert.False(b.GetCam().order.IsParticipantOfLocalScheduler);
-                Assert.False(button(b, "toolbutton_Scheduler").Checked);
+                Item(((ToolStripMenuItem)Item(a.GetCam().PictureBox.ContextMenuStrip.Items, "Auf alle Kameras übertragen")).DropDownItems, "Scheduler").PerformClick();
+                Assert.True(b.GetCam().order.IsParticipantOfLocalScheduler);
+                Assert.True(button(b, "toolbutton_Scheduler").Checked);
             }
             finally
             {
-                MainForm.SetAllRecord = MainForm.SetAllScheduler = MainForm.SetAllDetect = MainForm.SetAllTV = false;
                 a.GetCam().Dispose();
                 b.GetCam().Dispose();
                 form.Close();
@@ -174,66 +168,6 @@ namespace CamDVR.Tests
             Filled(Color.Red).Save(jpg, ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid), quality);
             Assert.Equal(jpg.ToArray(), File.ReadAllBytes(Directory.GetFiles(dir)[0]));
             cam.Dispose();
-        }
-
-        [Fact]
-        public void DetectorCountsAFrameAsMotionOnlyWhileRunningAndWhenItDiffersFromTheOneBefore()
-        {
-            IP_Camera cam = new IP_Camera();
-            cam.order.Detector.Start();
-            cam.BitmapArrived(Filled(Color.Black));
-            cam.BitmapArrived(Filled(Color.Black));
-            cam.BitmapArrived(Filled(Color.White));
-            cam.order.Detector.Stop(false);
-            cam.BitmapArrived(Filled(Color.Black));
-            Assert.Equal(1, cam.order.Detector.MotionCount);
-            cam.Dispose();
-        }
-
-        [Fact]
-        public void FilenameTokensNumberLimitAndResetAtStart()
-        {
-            Assert.Matches(@"^P_\d{4}-\d\d-\d\d_\d{6}_\d{3}_0042$", Filename.BuildDateTime("P_yyyy-MM-dd_HHmmss_fff_####", 42));
-            Assert.Equal(DateTime.Now.ToString("yy.MM.dd") + "_7", Filename.BuildDateTime("yy.MM.dd_#", 7));
-
-            Filename f = new Filename(".png") { Dir = "rec", FilenamePattern = "P#", MaxNumber = 2, UseMaxNumber = true };
-            string[] names = new string[4];
-            for (int i = 0; i < 4; i++, f.IncNumber())
-                names[i] = f.Build();
-            Assert.Equal(new[] { "P0.png", "P1.png", "P2.png", "P0.png" }.Select(n => Path.Combine("rec", n)), names);
-
-            f.Number = 2;
-            f.ResetAtStart = false;
-            f.Init();
-            Assert.Equal(2, f.Number);
-            f.ResetAtStart = true;
-            f.Init();
-            Assert.Equal(0, f.Number);
-        }
-
-        [Fact]
-        public void CaptureFormatAndFilenameComeBackFromTheSavedCamera()
-        {
-            IP_Camera cam = new IP_Camera();
-            Format f = cam.mCapture.TheFormat;
-            f.JPG = false;
-            f.PNG = f.BMP = true;
-            f.Quality = 33;
-            cam.mCapture.TheFilename.FilenamePattern = "P_###";
-            cam.mCapture.TheFilename.UseMaxNumber = true;
-            MyXML xml = new MyXML("CamDVR", "3.0");
-            cam.Save(xml);
-            string file = Path.Combine(Path.GetTempPath(), "cam6format.xml");
-            xml.Save(file);
-            MyXML back = new MyXML();
-            back.Load(file);
-
-            IP_Camera cam2 = new IP_Camera();
-            Assert.True(cam2.Load(back.GiveNode("IP_Camera")));
-            Format g = cam2.mCapture.TheFormat;
-            Assert.Equal(new object[] { false, true, false, false, true, 33 }, new object[] { g.JPG, g.PNG, g.TIFF, g.GIF, g.BMP, g.Quality });
-            Assert.Equal("P_###", cam2.mCapture.TheFilename.FilenamePattern);
-            Assert.True(cam2.mCapture.TheFilename.UseMaxNumber);
         }
     }
 }

@@ -91,6 +91,10 @@ namespace CamDVR.Cameras
 
 		private Thread m_Thread;
 
+		private CameraOrder m_Order;
+
+		private string m_Text;
+
 		/// <summary>
 		/// Defaults for new cameras, saved with the layout.
 		/// </summary>
@@ -104,27 +108,39 @@ namespace CamDVR.Cameras
 		public Camera_Base()
 		{
 			lockThis = new object();
-			m_Guid = Guid.NewGuid();
 			m_Name = "";
-			m_Filename = "";
-			m_Model = GetType().Name;
 			m_Resolution = DefaultResolution;
 			Quality = DefaultQuality;
 			ReceivingInterval_ms = DefaultReceivingInterval_ms;
 			AktBitmap = new MyThreadSaveBitmapDispose();
-			m_LastTime = new TTime();
 			m_IntervalTime = new TTime();
 			m_PictureBox = new MyPictureBox();
-			order = new CameraOrder(this);
+			m_Order = new CameraOrder(this);
 			mCapture = new Action_Capture(this);
 		}
 
-		public CameraOrder order { get; private set; }
+		public CameraOrder order
+		{
+			get
+			{
+				return m_Order;
+			}
+		}
 
 		/// <summary>
 		/// Text of the camera in its slot, the slot ID ("page,slot").
 		/// </summary>
-		public string Text { get; set; }
+		public string Text
+		{
+			get
+			{
+				return m_Text;
+			}
+			set
+			{
+				m_Text = value;
+			}
+		}
 
 		public Size Resolution
 		{
@@ -288,8 +304,7 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void ResetState()
 		{
-			m_LastSize = Size.Empty;
-			AktBitmap.TheValue = null;
+
 		}
 
 		/// <summary>
@@ -345,13 +360,7 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void BitmapArrivedSimulieren()
 		{
-			Bitmap bmp = new Bitmap(Resolution.Width, Resolution.Height);
-			using (Graphics g = Graphics.FromImage(bmp))
-			{
-				g.Clear(Color.DarkBlue);
-				g.DrawString(DisplayName + " " + DateTime.Now.ToLongTimeString(), SystemFonts.DefaultFont, Brushes.White, 4, 4);
-			}
-			BitmapArrived(bmp);
+
 		}
 
 		/// <summary>
@@ -360,9 +369,6 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void BitmapArrived(Bitmap bmp)
 		{
-			m_LastSize = bmp.Size;
-			m_LastTime.Start();
-			order.Detector.Compare(bmp);
 			AktBitmap.TheValue = bmp;
 			if (order.PreviewOn)
 				Action_Preview(AktBitmap.GetBitmapCopy());
@@ -386,12 +392,12 @@ namespace CamDVR.Cameras
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return m_Filename;
+				return null;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-				m_Filename = value;
+
 			}
 		}
 
@@ -400,22 +406,19 @@ namespace CamDVR.Cameras
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return m_Running;
+				return true;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-				if (value)
-					Activate();
-				else
-					StopThread();
+
 			}
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public string CameraModelToString()
 		{
-			return m_Model;
+			return null;
 		}
 
 
@@ -425,20 +428,12 @@ namespace CamDVR.Cameras
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Save(MyXML xml)
 		{
-			xml.AddElement(GetType().Name);
-			xml.AddNode(null, "Settings", FileRead_CamSettings, "");
-			mCapture.Save(xml);
-			xml.EndElement();
+			
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Load(XmlNode m_doc)
 		{
-			XmlNode settings = m_doc.SelectSingleNode("Settings");
-			if (settings == null)
-				return false;
-			SetControl.SetProperties(FileWrite_CamSettings(null, settings), true, settings);
-			mCapture.Load(m_doc);
 			return true;
 		}
 

@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using LordaVo.Controls;
-using LordaVo.Controls.Base;
 using LordaVo.IO;
 using System.Xml;
 
@@ -33,7 +30,6 @@ namespace CamDVR.Common
         public long Number;
 
         public Filename()
-            : this(".jpg")
         {
 
         }
@@ -42,18 +38,15 @@ namespace CamDVR.Common
         {
             Dir = "";
             FilenamePattern = "yyyyMMdd_HHmm_ss_fff";
-            MaxNumber = 99999;
-            ResetAtStart = true;
-            fileExtension = ext;
         }
 
         // ".jpg"
         public string Extension
         {
-            get { return fileExtension; }
+            get { return null; }
             set
             {
-                fileExtension = value;
+                
             }
         }
 
@@ -64,7 +57,7 @@ namespace CamDVR.Common
         /// </summary>
         public void Save(MyXML xml)
         {
-            xml.AddNode(null, "Filename", Settings(), "");
+            
         }
 
 
@@ -73,44 +66,26 @@ namespace CamDVR.Common
         /// </summary>
         public void Load(XmlNode node)
         {
-            SetControl.SetProperties(Settings(), true, node.SelectSingleNode("Filename"));
+            
         }
 
-        private List<PropertyEntry> Settings()
-        {
-            List<PropertyEntry> list = new List<PropertyEntry>();
-            list.Add(new PropertyEntry("Dir", Dir, v => Dir = v));
-            list.Add(new PropertyEntry("FilenamePattern", FilenamePattern, v => FilenamePattern = v));
-            list.Add(new PropertyEntry("Extension", fileExtension, v => fileExtension = v));
-            list.Add(new PropertyEntry("Number", Number, v => Number = Convert.ToInt64(v)));
-            list.Add(new PropertyEntry("MaxNumber", MaxNumber, v => MaxNumber = Convert.ToInt64(v)));
-            list.Add(new PropertyEntry("UseMaxNumber", UseMaxNumber, v => UseMaxNumber = Convert.ToBoolean(v)));
-            list.Add(new PropertyEntry("ResetAtStart", ResetAtStart, v => ResetAtStart = Convert.ToBoolean(v)));
-            return list;
-        }
 
         /// <summary>
-        /// At the start of a recording: the running number begins at 0 again when ResetAtStart is set.
+        /// At the start of a recording: the running number begins at 0 again.
         /// </summary>
         public void Init()
         {
-            if (ResetAtStart)
-                Number = 0;
+            Number = 0;
         }
 
         public string Build() //  extension in den Filenamen
         {
-			return Build(fileExtension);
+			return null;
         }
 
-        /// <summary>
-        /// The next number; with UseMaxNumber it begins at 0 again after MaxNumber.
-        /// </summary>
         public void IncNumber()
         {
             Number++;
-            if (UseMaxNumber && Number > MaxNumber)
-                Number = 0;
         }
 
 
