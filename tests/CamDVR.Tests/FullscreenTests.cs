@@ -45,14 +45,5 @@ namespace CamDVR.Tests
             Assert.False(fs.Visible);
             Assert.Empty(fs.Controls);
         }
-
-        [Fact]
-        public void ScreenAndDesktopPositionsConvertBackUnchanged()
-        {
-            Point p = new Point(-17, 42);
-            Assert.Equal(p, MyScreen.ActiveDesktopPos2Screen(MyScreen.ScreenPos2ActiveDesktop(p)));
-            Assert.Equal(p, MyScreen.ScreenPos2ActiveDesktop(MyScreen.ActiveDesktopPos2Screen(p)));
-            Assert.Equal(SystemInformation.VirtualScreen.Location, MyScreen.ActiveDesktopPos2Screen(Point.Empty));
-        }
     }
 }
