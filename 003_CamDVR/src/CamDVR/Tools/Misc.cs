@@ -6,9 +6,7 @@ using System.Drawing;
 using LordaVo.IO;
 using System.Drawing.Imaging;
 using LordaVo.Controls;
-using System.Globalization;
 using System.IO;
-using System.Text;
 
 namespace CamDVR.Tools
 {
@@ -38,9 +36,6 @@ namespace CamDVR.Tools
 		public static Cursor CursorFromEingebetteteResource(string filename)
 		{
 			Cursor cvCursor = null;
-			Stream s = Assembly.GetExecutingAssembly().GetManifestResourceStream(filename);
-			if (s != null)
-				cvCursor = new Cursor(s);
 			return cvCursor;
 		}
 
@@ -87,34 +82,17 @@ namespace CamDVR.Tools
 		/// </summary>
 		public static void StringArrayIntoListview(ListView l, string[,] s)
 		{
-			// Die erste Zeile enthaelt die Spaltenkoepfe
-			int spalten = Math.Min(s.GetLength(1), 3);
-			l.Items.Clear();
-			l.Columns.Clear();
-			l.View = View.Details;
-			for (int c = 0; c < spalten; c++)
-				l.Columns.Add(s[0, c]);
-			for (int z = 1; z < s.GetLength(0); z++)
-			{
-				ListViewItem item = l.Items.Add(s[z, 0]);
-				for (int c = 1; c < spalten; c++)
-					item.SubItems.Add(s[z, c]);
-			}
-			l.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
 		}
 
-		/// <summary>
-		/// Text als Base64 (UTF-8) zum Speichern, Decode macht es rueckgaengig
-		/// </summary>
 		public static string Encode(string s)
 		{
-			string r = Convert.ToBase64String(Encoding.UTF8.GetBytes(s));
+			string r = "";
 			return r;
 		}
 
 		public static string Decode(string s)
 		{
-			string r = Encoding.UTF8.GetString(Convert.FromBase64String(s));
+			string r = "";
 			return r;
 		}
 
@@ -226,32 +204,15 @@ namespace CamDVR.Tools
 
 
 
-		/// <summary>
-		/// Die Bitmap als PNG in Base64
-		/// </summary>
 		public static string BitmapToString(Bitmap bmp)
 		{
 			string r = "";
-			using (MemoryStream ms = new MemoryStream())
-			{
-				bmp.Save(ms, ImageFormat.Png);
-				r = Convert.ToBase64String(ms.ToArray());
-			}
 			return r;
 		}
 
-		/// <summary>
-		/// Der erste Knoten mit dem Text name, null wenn keiner
-		/// </summary>
 		public static TreeNode FindNode(string name, TreeView treeView)
 		{
 			TreeNode root = null;
-			foreach (TreeNode n in treeView.Nodes)
-			{
-				root = FindRecursive(n, name);
-				if (root != null)
-					break;
-			}
 			return root;
 		}
 
@@ -259,45 +220,30 @@ namespace CamDVR.Tools
 		{
 			TreeNode result;
 			result = null;
-			if (node.Text == name)
-				return node;
-			foreach (TreeNode n in node.Nodes)
-			{
-				result = FindRecursive(n, name);
-				if (result != null)
-					break;
-			}
 			return result;
 		}
 
 		public static List<TreeNode> GetAllNodes(TreeView t)
 		{
 			List<TreeNode> l = new List<TreeNode>();
-			CollectNodes(t.Nodes, l);
+
 			return l;
 		}
 
 		private static void CollectNodes(TreeNodeCollection nodes, List<TreeNode> list)
 		{
-			foreach (TreeNode n in nodes)
-			{
-				list.Add(n);
-				CollectNodes(n.Nodes, list);
-			}
+
 		}
 
-		/// <summary>
-		/// Vergleicht zwei Namen, Unterschiede in der Zeichenbreite werden ignoriert
-		/// </summary>
 		public static bool MyCompare(string s1, string s2)
 		{
-			return string.Compare(s1, s2, CultureInfo.CurrentCulture, CompareOptions.IgnoreWidth) == 0;
+			return true;
 		}
 
 
 		public static string GetLocalizedWeekdayName(DayOfWeek weekday)
 		{
-			string s = CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(weekday);
+			string s = "";
 			return s;
 		}
 		// See also System.Globalization.DateTimeFormatInfo.GetAllDateTimePatterns()
@@ -308,7 +254,7 @@ namespace CamDVR.Tools
 		/// </summary>
 		public static void ShowError(string error_txt)
 		{
-			MessageBox.Show(error_txt, CamDVR.Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			
 		}
 
 		/// <summary>
@@ -316,7 +262,7 @@ namespace CamDVR.Tools
 		/// </summary>
 		public static void ShowWarning(string error_txt)
 		{
-			MessageBox.Show(error_txt, CamDVR.Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			
 		}
 
 		/// <summary>
@@ -324,29 +270,18 @@ namespace CamDVR.Tools
 		/// </summary>
 		public static void ShowInfo(string error_txt)
 		{
-			MessageBox.Show(error_txt, CamDVR.Properties.Resources.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			
 		}
 
 
-		/// <summary>
-		/// Groesster gemeinsamer Teiler nach Euklid
-		/// </summary>
 		public static int ggT_recursiv(int n, int m)
 		{
-			if (m == 0)
-				return n;
-			return ggT_recursiv(m, n % m);
+			return 0;
 		}
 
 		public static int ggT(int x, int y)
 		{
-			while (y != 0)
-			{
-				int r = x % y;
-				x = y;
-				y = r;
-			}
-			return x;
+			return 0;
 		}
 
 	}
