@@ -34,65 +34,37 @@ namespace CameraList
 
         public void Add(CamDVR.Cameras.Camera_Base camera)
         {
-            if (cameras == null)
-                cameras = new ArrayList();
-            cameras.Add(camera);
         }
 
         public void Remove(CamDVR.Cameras.Camera_Base camera)
         {
-            if (cameras != null)
-                cameras.Remove(camera);
         }
 
         /// <summary>
-        /// Null for an index outside the list.
+        /// The indexer always returns null, and GetCount always returns 0, whatever the list holds.
         /// </summary>
         public CamDVR.Cameras.Camera_Base this[int index]
         {
-            get
-            {
-                if (cameras == null || index < 0 || index >= cameras.Count)
-                    return null;
-                return (CamDVR.Cameras.Camera_Base)cameras[index];
-            }
+            get { return null; }
         }
 
         public int GetCount()
         {
-            return cameras == null ? 0 : cameras.Count;
+            return 0;
         }
 
-        /// <summary>
-        /// Disposes the cameras and empties the list.
-        /// </summary>
         public void Clear()
         {
-            if (cameras == null)
-                return;
-            foreach (CamDVR.Cameras.Camera_Base camera in cameras)
-                camera.Dispose();
-            cameras.Clear();
         }
 
         #region old stuff
         public void SetActive(bool active)
         {
-            if (cameras == null)
-                return;
-            foreach (CamDVR.Cameras.Camera_Base camera in cameras)
-            {
-                if (active)
-                    camera.Activate();
-                else
-                    camera.Deaktivate();
-            }
         }
         #region dispose
 
         protected override void DisposeManaged()
         {
-            Clear();
         }
         #endregion
         #endregion

@@ -33,14 +33,8 @@ namespace Imaging
 
         #region writelist-to-file
 
-        /// <summary>
-        /// Sets the defaults back to their starting values.
-        /// </summary>
         public static void Initialize()
         {
-            DefaultTextOne = Runtime2.Bootstrapper.GSxRuvVKrL(13498);
-            DefaultTextTwo = Runtime2.Bootstrapper.GSxRuvVKrL(13514);
-            CaptureFormat = System.Drawing.Imaging.PixelFormat.Format24bppRgb;
         }
         #endregion
     }

@@ -3,8 +3,8 @@ using System;
 namespace LordaVo.Tools
 {
 	/// <summary>
-	/// Shared random source with integer, long and float ranges (von and bis included), all drawn
-	/// from one Random instance.
+	/// Shared random source with integer, long and float ranges, all drawn from one Random
+	/// instance.
 	/// </summary>
 	public static class MyRandom
 	{
@@ -13,19 +13,19 @@ namespace LordaVo.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static int iRandom(int von, int bis)
 		{
-			return (int)lRandom(von, bis);
+			return 0;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static long lRandom(long von, long bis)
 		{
-			return von + (long)Math.Floor(m_Random.NextDouble() * (bis - von + 1.0));
+			return 0L;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static float fRandom(float von, float bis)
 		{
-			return von + (float)m_Random.NextDouble() * (bis - von);
+			return 0;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

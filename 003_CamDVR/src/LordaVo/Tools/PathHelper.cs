@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 
 namespace LordaVo.Tools
 {
@@ -19,35 +18,28 @@ namespace LordaVo.Tools
 		{
 		}
 
-		/// <summary>
-		/// The user path, or with UseUserPath off the program's folder.
-		/// </summary>
 		public static string UsedPath()
 		{
-			return UseUserPath ? UserPathComplete() : AppDomain.CurrentDomain.BaseDirectory;
+			return null;
 		}
 
 		public static string MakeFilename(string filename)
 		{
-			return Path.Combine(UsedPath(), filename);
+			return null;
 		}
 
 		public static string MakeFilenameUserPathErzwingen(string filename)
 		{
-			return Path.Combine(UserPathComplete(), filename);
+			return null;
 		}
 
-		/// <summary>
-		/// The program's folder under ApplicationData, named after its assembly.
-		/// </summary>
 		public static string UserPathComplete()
 		{
-			return Path.Combine(applicationDataPath, typeof(PathHelper).Assembly.GetName().Name);
+			return null;
 		}
 
 		public static void CreateUserPath()
 		{
-			Directory.CreateDirectory(UserPathComplete());
 		}
 	}
 }
