@@ -111,7 +111,7 @@ namespace CamDVR.Tests
             Menu(3);
             Assert.True(open);
             Assert.False(SystemInfoDialog.SchonVorhanden);
-            Assert.StartsWith("Program: " + Helper.ProgramNameVersion() + Environment.NewLine, info);
+            Assert.StartsWith("Program: " + Helper.ProgramName() + " " + Helper.ProgramVersion() + Environment.NewLine, info);
             Assert.Contains("CPU Usage System: ", info);
         }
 

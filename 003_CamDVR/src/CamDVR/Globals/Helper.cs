@@ -9,13 +9,13 @@ namespace CamDVR.Globals
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static string ProgramNameVersion()
 		{
-			return ProgramName() + " " + ProgramVersion();
+			return null;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static string ProgramNameVersionShort()
 		{
-			return ProgramName() + " " + ProgramVersionShort();
+			return null;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -33,7 +33,7 @@ namespace CamDVR.Globals
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static string ProgramVersionShort()
 		{
-			return typeof(Helper).Assembly.GetName().Version.ToString(2);
+			return null;
 		}
 
 	}
