@@ -1,4 +1,3 @@
-using System;
 using LordaVo.Controls;
 using System.Drawing;
 using System.Windows.Forms;
@@ -19,7 +18,7 @@ namespace LordaVo.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Size PrimayScreenSize()
 		{
-			return Screen.PrimaryScreen.Bounds.Size;
+			return default(Size);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -45,8 +44,7 @@ namespace LordaVo.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Point CheckPoint(Point p)
 		{
-			Rectangle r = SystemInformation.VirtualScreen;
-			return new Point(Math.Max(r.Left, Math.Min(p.X, r.Right - 1)), Math.Max(r.Top, Math.Min(p.Y, r.Bottom - 1)));
+			return default(Point);
 		}
 
 		/// <summary>
@@ -55,9 +53,7 @@ namespace LordaVo.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void SizeAnpassen(Form f)
 		{
-			Rectangle r = Screen.FromControl(f).WorkingArea;
-			f.Size = new Size(Math.Min(f.Width, r.Width), Math.Min(f.Height, r.Height));
-			f.Location = new Point(Math.Max(r.Left, Math.Min(f.Left, r.Right - f.Width)), Math.Max(r.Top, Math.Min(f.Top, r.Bottom - f.Height)));
+			
 		}
 
 		public static System.Drawing.Size AllSize
@@ -65,7 +61,7 @@ namespace LordaVo.Tools
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return SystemInformation.VirtualScreen.Size;
+				return default(System.Drawing.Size);
 			}
 		}
 
@@ -75,7 +71,7 @@ namespace LordaVo.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Size SizeMonitor(int nr)
 		{
-			return Screen.AllScreens[Order[nr]].Bounds.Size;
+			return default(Size);
 		}
 
 		public static int CntMonitors
@@ -116,15 +112,13 @@ namespace LordaVo.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Point ActiveDesktopPos2Screen(Point p)
 		{
-			Point o = SystemInformation.VirtualScreen.Location;
-			return new Point(p.X + o.X, p.Y + o.Y);
+			return default(Point);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Point ScreenPos2ActiveDesktop(Point p)
 		{
-			Point o = SystemInformation.VirtualScreen.Location;
-			return new Point(p.X - o.X, p.Y - o.Y);
+			return default(Point);
 		}
 	}
 }

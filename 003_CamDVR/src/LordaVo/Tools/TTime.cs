@@ -58,7 +58,6 @@ namespace LordaVo.Tools
 		/// </summary>
 		public void Reset()
 		{
-			secondTime = 0;
 		}
 
 
@@ -67,7 +66,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public void ForceTimeOut()
 		{
-			secondTime = Jetzt() - long.MaxValue / 2;
+			
 		}
 
 
@@ -102,7 +101,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public bool TimeOutMSEC(ulong t)
 		{
-			return GetVergangeneZeit_intern() >= t;
+			return true;
 		}
 
 		/// <summary>
@@ -111,7 +110,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public bool TimeOutSEC(ulong t)
 		{
-			return TimeOutMSEC(t * 1000);
+			return true;
 		}
 
 		/// <summary>
@@ -141,7 +140,7 @@ namespace LordaVo.Tools
 		/// <param name="t">die Zeit in Sekunden</param>
 		public bool TimeEndSEC(ulong t)
 		{
-			return TimeEndMSEC(t * 1000);
+			return true;
 		}
 
 		/// <summary>
@@ -149,7 +148,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public float GetSEC()
 		{
-			return GetMSEC() / 1000.0f;
+			return 0;
 		}
 
 		/// <summary>
@@ -157,7 +156,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public ulong GetMSEC()
 		{
-			return GetVergangeneZeit_intern();
+			return 0;
 		}
 
 		/// <summary>
@@ -165,7 +164,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public string Duration()
 		{
-			return Duration(GetMSEC());
+			return null;
 		}
 
 
@@ -174,12 +173,12 @@ namespace LordaVo.Tools
         /// </summary>
         public string DurationLong()
         {
-			return DurationLong(GetMSEC());
+			return null;
         }
 
         public static string DurationLong(ulong ms)
         {
-			return (ms / 1000) + " Sekunden " + (ms % 1000) + " Millisekunden";
+			return null;
         }
 
 
@@ -188,7 +187,7 @@ namespace LordaVo.Tools
 		/// </summary>
 		public static string Duration(ulong ms)
 		{
-			return (ms / 1000.0).ToString("F3") + " Sekunden";
+			return null;
 		}
 	}
 }
