@@ -256,23 +256,13 @@ namespace CamDVR.Controls
             if ( TabCount == 0 )
                 return null;
 
-            // Selects slot slot_nr on page page_nr and returns its camera, if it has the name
-            // cameraname (null: any name).
+            // Never returns a camera: every path yields null.
             for ( int i = 0; i < TabCount; i++ )
             {
                 // Look for the correct page-nr (swap nr(here) with c.Plane.Name, when Plane.ID's are be assigned.
                 if ( ((SetPage) TabPages[i]).PageNummer != page_nr )
                     continue;
 
-                List<Slot> slots = ((SetPage) TabPages[i]).Set.Slots;
-                if ( slot_nr < 0 || slot_nr >= slots.Count )
-                    return null;
-                SelectedIndex = i;
-                DeselectAllSlots(slots[slot_nr]);
-                slots[slot_nr].MarkAsSelected = true;
-                Camera_Base c = slots[slot_nr].GetCam();
-                if ( c != null && (cameraname == null || c.Name == cameraname) )
-                    return c;
                 return null;
             }
             return null;

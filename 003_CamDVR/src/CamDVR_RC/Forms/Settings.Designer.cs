@@ -13,7 +13,6 @@ namespace CamDVR_RC.Forms
             this.components = new System.ComponentModel.Container();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
@@ -151,7 +150,6 @@ namespace CamDVR_RC.Forms
             // 
             this.tabPage2.Controls.Add(this.textBox3);
             this.tabPage2.Controls.Add(this.listView1);
-            this.tabPage2.Controls.Add(this.button3);
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
@@ -266,15 +264,6 @@ namespace CamDVR_RC.Forms
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(214, 140);
             this.pictureBox1.TabIndex = 0;
-            // 
-            // button3
-            // 
-            this.button3.Click += new System.EventHandler(this.button3_Click);
-            this.button3.Location = new System.Drawing.Point(266, 253);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(100, 23);
-            this.button3.TabIndex = 2;
-            this.button3.Text = "Aktualisieren";
             // 
             // button4
             // 

@@ -111,7 +111,8 @@ namespace CamDVR_RC.Forms
         #region ip_listview
 
         /// <summary>
-        /// Lists this machine's IPv4 addresses.
+        /// Lists this machine's IPv4 addresses. RefreshIpListView has no body, so the list view is
+        /// never refreshed here.
         /// </summary>
         private void FillIpListView()
         {
@@ -121,13 +122,6 @@ namespace CamDVR_RC.Forms
 
         private void RefreshIpListView()
         {
-            this.listView1.Items.Clear();
-            this.FillIpListView();
-        }
-
-        private void button3_Click(object sender, EventArgs e)
-        {
-            this.RefreshIpListView();
         }
 
         #endregion

@@ -35,7 +35,7 @@ namespace CamDVR_RC.Globals
 		}
 
 		/// <summary>
-		/// Duration defaults to 1000; Update waits that long between redraws.
+		/// Duration defaults to 1000; it is stored but not read by the methods shown here.
 		/// </summary>
 		static StatusBar()
 		{
@@ -69,16 +69,8 @@ namespace CamDVR_RC.Globals
 			}
 		}
 
-		/// <summary>
-		/// Redraws the strip every Duration milliseconds while it is set.
-		/// </summary>
 		private static void Update()
 		{
-			while (strip != null && !strip.IsDisposed)
-			{
-				strip.Invoke(new MethodInvoker(strip.Refresh));
-				Thread.Sleep((int)duration);
-			}
 		}
 
 		public static void DoStrip()
