@@ -10,7 +10,6 @@ namespace CamDVR_RC
         /// </summary>
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
             this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
             this.menuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem_Datei_Load = new System.Windows.Forms.ToolStripMenuItem();
@@ -41,15 +40,6 @@ namespace CamDVR_RC
             this.menuItem_Extras_Settings = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem_Hilfe = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem_Hilfe_Info = new System.Windows.Forms.ToolStripMenuItem();
-            this.slotMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.slotMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.slotMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.slotMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.slotMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.slotMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
-            this.slotMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
-            this.slotMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
-            this.slotMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.statusStrip_label_remoting_state_text = new System.Windows.Forms.ToolStripStatusLabel();
             this.statusLabel_Camera = new System.Windows.Forms.ToolStripStatusLabel();
@@ -57,8 +47,6 @@ namespace CamDVR_RC
             this.panel_Remoting = new System.Windows.Forms.Panel();
             this.labelEx_Remoting_Connect = new System.Windows.Forms.CheckBox();
             this.labelEx_Remoting_Airbreak_CtrlBrk = new System.Windows.Forms.CheckBox();
-            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.imageList2 = new System.Windows.Forms.ImageList(this.components);
             this.mainMenuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
             this.panel_Remoting.SuspendLayout();
@@ -272,51 +260,6 @@ namespace CamDVR_RC
             this.menuItem_Hilfe_Info.Text = "Info...";
             this.menuItem_Hilfe_Info.Click += new System.EventHandler(this.menuItem_Hilfe_Info_Click);
             // 
-            // slotMenuItem1
-            // 
-            this.slotMenuItem1.Name = "slotMenuItem1";
-            this.slotMenuItem1.Text = "Slot 1";
-            // 
-            // slotMenuItem2
-            // 
-            this.slotMenuItem2.Name = "slotMenuItem2";
-            this.slotMenuItem2.Text = "Slot 2";
-            // 
-            // slotMenuItem3
-            // 
-            this.slotMenuItem3.Name = "slotMenuItem3";
-            this.slotMenuItem3.Text = "Slot 3";
-            // 
-            // slotMenuItem4
-            // 
-            this.slotMenuItem4.Name = "slotMenuItem4";
-            this.slotMenuItem4.Text = "Slot 4";
-            // 
-            // slotMenuItem5
-            // 
-            this.slotMenuItem5.Name = "slotMenuItem5";
-            this.slotMenuItem5.Text = "Slot 5";
-            // 
-            // slotMenuItem6
-            // 
-            this.slotMenuItem6.Name = "slotMenuItem6";
-            this.slotMenuItem6.Text = "Slot 6";
-            // 
-            // slotMenuItem7
-            // 
-            this.slotMenuItem7.Name = "slotMenuItem7";
-            this.slotMenuItem7.Text = "Slot 7";
-            // 
-            // slotMenuItem8
-            // 
-            this.slotMenuItem8.Name = "slotMenuItem8";
-            this.slotMenuItem8.Text = "Slot 8";
-            // 
-            // slotMenuItem9
-            // 
-            this.slotMenuItem9.Name = "slotMenuItem9";
-            this.slotMenuItem9.Text = "Slot 9";
-            // 
             // statusStrip
             // 
             this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -375,18 +318,6 @@ namespace CamDVR_RC
             this.labelEx_Remoting_Airbreak_CtrlBrk.TabIndex = 1;
             this.labelEx_Remoting_Airbreak_CtrlBrk.Text = "Break";
             this.labelEx_Remoting_Airbreak_CtrlBrk.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // imageList1
-            // 
-            this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
-            this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            // 
-            // imageList2
-            // 
-            this.imageList2.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            this.imageList2.ImageSize = new System.Drawing.Size(24, 24);
-            this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
             // 
             // MainForm
             // 

@@ -20,14 +20,12 @@ namespace CamDVR.Controls
             this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton5 = new System.Windows.Forms.ToolStripButton();
             this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
-            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.cameraContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem4 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.imageList2 = new System.Windows.Forms.ImageList(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
             this.toolStrip.SuspendLayout();
             this.cameraContextMenu.SuspendLayout();
@@ -111,12 +109,6 @@ namespace CamDVR.Controls
             this.toolStripLabel2.Name = "toolStripLabel2";
             this.toolStripLabel2.Text = "";
             // 
-            // imageList1
-            // 
-            this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
-            this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            // 
             // cameraContextMenu
             // 
             this.cameraContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -161,12 +153,6 @@ namespace CamDVR.Controls
             this.menuItem5.Name = "menuItem5";
             this.menuItem5.Text = "Mausbereich übertragen";
             this.menuItem5.Click += new System.EventHandler(this.MouseAreaMenue_Click_Click);
-            // 
-            // imageList2
-            // 
-            this.imageList2.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            this.imageList2.ImageSize = new System.Drawing.Size(24, 24);
-            this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
             // 
             // Slot
             // 
