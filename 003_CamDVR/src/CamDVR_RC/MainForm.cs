@@ -405,22 +405,13 @@ namespace CamDVR_RC
             VN_Array answer;
             if (RemoteClient.Connected)
             {
-                try
-                {
-                    RemoteClient.Invoke("getcammeter", out answer);
-                }
-                catch (Exception)
-                {
-                    return;
-                }
+                RemoteClient.Invoke("getcammeter", out answer);
                 // One line per camera: "nr;cameratype;name".
                 List<string[]> cams = new List<string[]>();
                 Globals.Globals.RemoteCams.Clear();
                 foreach (string line in answer)
                 {
                     string[] parts = line.Split(';');
-                    if (parts.Length < 3)
-                        continue;
                     Globals.Globals.RemoteCams.Add(Convert.ToInt32(parts[0]), parts[2]);
                     cams.Add(parts);
                 }

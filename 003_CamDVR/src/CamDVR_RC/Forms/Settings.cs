@@ -116,7 +116,7 @@ namespace CamDVR_RC.Forms
         /// </summary>
         private void FillIpListView()
         {
-            foreach (string ip in IP_Tools.GetAllIP4AddressesToStrings() ?? new string[0])
+            foreach (string ip in IP_Tools.GetAllIP4AddressesToStrings())
                 this.listView1.Items.Add(ip).SubItems.Add("IPv4");
         }
 
