@@ -94,13 +94,7 @@ namespace CamDVR.Controls
         /// </summary>
         public IEnumerable<Set_Base> List_Slots_in_Sets
         {
-            get
-            {
-                List<Set_Base> list = new List<Set_Base>();
-                foreach (SetPage sp in SetTabControl.TabPages)
-                    list.Add(sp.Set);
-                return list;
-            }
+            get { return SetTabControl.ActivePage.List_SetPanels; }
         }
 
         /// <summary>

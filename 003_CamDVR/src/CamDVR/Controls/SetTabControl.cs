@@ -293,15 +293,9 @@ namespace CamDVR.Controls
 
         #region Save & Load
 
-        /// <summary>
-        /// Writes every page, with its set and cameras, into the element "Camera".
-        /// </summary>
         public void FileWrite_SlotSets(MyXML xml)
         {
-            xml.AddElement("Camera");
-            foreach ( SetPage sp in TabPages )
-                sp.Save(xml);
-            xml.EndElement();
+            ((SetPanel) Parent).FileWrite_Cameras(xml, null, "Camera");
         }
 
         public void FileRead_SlotSets(MyXML xml)
