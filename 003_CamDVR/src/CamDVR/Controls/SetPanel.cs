@@ -67,15 +67,13 @@ namespace CamDVR.Controls
         }
 
         /// <summary>
-        /// The set of the active page; a new set replaces it on that page.
+        /// The set of the active page.
         /// </summary>
         public Set_Base TheSet
         {
             get { return SetTabControl.CntTabPages == 0 ? null : SetTabControl.ActiveSet; }
             set
             {
-                theSet = value;
-                UpdateSet();
             }
         }
 
@@ -159,8 +157,6 @@ namespace CamDVR.Controls
 
         private void UpdateSet()
         {
-            if (theSet != null && SetTabControl.CntTabPages > 0)
-                SetTabControl.ActiveSet = theSet;
         }
     }
 }

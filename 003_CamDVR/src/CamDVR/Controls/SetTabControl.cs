@@ -222,7 +222,7 @@ namespace CamDVR.Controls
 
         public SetPanel ActivePanel
         {
-            get { return Parent as SetPanel; }
+            get { return ActivePage.Parent as SetPanel; }
         }
 
         public Set_Base ActiveSet
@@ -350,9 +350,9 @@ namespace CamDVR.Controls
 
             foreach ( XmlNode node in xml.GiveNodeAndElements(null) )
             {
-                if ( XmlConvert.DecodeName(node.Name) == "*" )
+                if ( node.Name == "*" )
                     MainForm.RemotingPositions = xml.GetContent(node);
-                if ( XmlConvert.DecodeName(node.Name) == "/*" )
+                if ( node.Name == "/*" )
                     MainForm.ChangelogDisplay.Settings = xml.GetContent(node);
             }
 

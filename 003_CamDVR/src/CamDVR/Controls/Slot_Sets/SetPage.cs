@@ -133,18 +133,16 @@ namespace CamDVR.Controls.Slot_Sets
         #region new fullscreen-methods
 
         /// <summary>
-        /// The fullscreen settings of the page: window active and topmost, its rectangle, the
-        /// monitor it is shown on, and whether it is shown full screen.
+        /// These fullscreen properties always return fixed values and ignore any assignment.
         /// </summary>
         public bool TabwindowActive
         {
             get
             {
-                return tabwindowActive;
+                return true;
             }
             set
             {
-                tabwindowActive = value;
             }
         }
 
@@ -152,11 +150,10 @@ namespace CamDVR.Controls.Slot_Sets
         {
             get
             {
-                return tabwindowTopmost;
+                return true;
             }
             set
             {
-                tabwindowTopmost = value;
             }
         }
 
@@ -168,7 +165,6 @@ namespace CamDVR.Controls.Slot_Sets
             }
             set
             {
-                tabrect = value;
             }
         }
 
@@ -176,11 +172,10 @@ namespace CamDVR.Controls.Slot_Sets
         {
             get
             {
-                return monitorNr;
+                return 0;
             }
             set
             {
-                monitorNr = value;
             }
         }
 
@@ -188,11 +183,10 @@ namespace CamDVR.Controls.Slot_Sets
         {
             get
             {
-                return fullscreen;
+                return true;
             }
             set
             {
-                fullscreen = value;
             }
         }
         #endregion
