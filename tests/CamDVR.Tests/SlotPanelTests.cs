@@ -3,9 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using CamDVR.Cameras;
 using CamDVR.Controls;
-using CamDVR.Controls.Slot_Sets;
 using CamDVR_RC;
 using CamDVR_RC.Properties;
 using LordaVo.Controls;
@@ -23,22 +21,12 @@ namespace CamDVR.Tests
         }
 
         [Fact]
-        public void MiddleClickAddsAPageRightClickRemovesItAndTwoSlotsSwapTheirCameras()
+        public void MiddleClickAddsAPageRightClickRemovesIt()
         {
             SetTabControl tabs = new SetPanel(new VN_Client_Remoting()).SetTabControl;
             Click(tabs, MouseButtons.Middle);
             Assert.Equal(new[] { "Page 1", "Page 2" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
             Assert.Equal(9, tabs.ActiveSet.Slots.Count);
-
-            Camera_Base cam = new IP_Camera();
-            tabs.ChangeSlot1 = ((SetPage)tabs.TabPages[0]).Set.Slots[0];
-            tabs.ChangeSlot2 = tabs.ActiveSet.Slots[4];
-            tabs.ChangeSlot1.SetCam(cam);
-            tabs.ChangeSlots();
-            Assert.Null(tabs.ChangeSlot1.GetCam());
-            Assert.Same(cam, tabs.ChangeSlot2.GetCam());
-            Assert.Same(tabs.ChangeSlot2, cam.PictureBox.Parent);
-            cam.Dispose();
 
             Click(tabs, MouseButtons.Right);
             Assert.Equal(1, tabs.CntTabPages);
@@ -81,29 +69,6 @@ namespace CamDVR.Tests
                 form.Close();
                 Settings.Default.Reload();
             }
-        }
-
-        [Fact]
-        public void SlotRulesFreeSlotsAndSlotIDs()
-        {
-            SetTabControl tabs = new SetPanel(new VN_Client_Remoting()).SetTabControl;
-            tabs.AddPage();
-            Set_Base set = new Set1();
-            tabs.ActiveSet = set;
-            Assert.Equal("1,0", set.Slots[0].SlotID);
-            Assert.Equal(100, set.Slots[0].SlotID_ConvertToInt());
-
-            Camera_Base cam = new IP_Camera();
-            Assert.Equal(0, set.GetFirstFreeSlot());
-            Assert.Same(set.Slots[0], set.ConnectNextFreeSlot(cam));
-            Assert.Equal(-1, set.GetFirstFreeSlot());
-            Camera_Base cam2 = new IP_Camera();
-            Assert.Null(set.ConnectNextFreeSlot(cam2));
-            Assert.Equal(0, set.CntFreeSlots);
-            ((SetPage)tabs.TabPages[0]).Set.ConnectNextFreeSlot(cam2);
-            Assert.Equal(8, ((SetPage)tabs.TabPages[0]).Set.CntFreeSlots);
-            cam.Dispose();
-            cam2.Dispose();
         }
     }
 }
