@@ -67,15 +67,13 @@ namespace CamDVR.Controls
         }
 
         /// <summary>
-        /// The set of the active page; a new set replaces it on that page.
+        /// The set of the active page.
         /// </summary>
         public Set_Base TheSet
         {
             get { return SetTabControl.CntTabPages == 0 ? null : SetTabControl.ActiveSet; }
             set
             {
-                theSet = value;
-                UpdateSet();
             }
         }
 
@@ -94,13 +92,7 @@ namespace CamDVR.Controls
         /// </summary>
         public IEnumerable<Set_Base> List_Slots_in_Sets
         {
-            get
-            {
-                List<Set_Base> list = new List<Set_Base>();
-                foreach (SetPage sp in SetTabControl.TabPages)
-                    list.Add(sp.Set);
-                return list;
-            }
+            get { return SetTabControl.ActivePage.List_SetPanels; }
         }
 
         /// <summary>
@@ -165,8 +157,6 @@ namespace CamDVR.Controls
 
         private void UpdateSet()
         {
-            if (theSet != null && SetTabControl.CntTabPages > 0)
-                SetTabControl.ActiveSet = theSet;
         }
     }
 }

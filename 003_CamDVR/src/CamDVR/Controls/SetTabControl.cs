@@ -225,7 +225,7 @@ namespace CamDVR.Controls
 
         public SetPanel ActivePanel
         {
-            get { return Parent as SetPanel; }
+            get { return ActivePage.Parent as SetPanel; }
         }
 
         public Set_Base ActiveSet
@@ -259,23 +259,13 @@ namespace CamDVR.Controls
             if ( TabCount == 0 )
                 return null;
 
-            // Selects slot slot_nr on page page_nr and returns its camera, if it has the name
-            // cameraname (null: any name).
+            // Never returns a camera: every path yields null.
             for ( int i = 0; i < TabCount; i++ )
             {
                 // Look for the correct page-nr (swap nr(here) with c.Plane.Name, when Plane.ID's are be assigned.
                 if ( ((SetPage) TabPages[i]).PageNummer != page_nr )
                     continue;
 
-                List<Slot> slots = ((SetPage) TabPages[i]).Set.Slots;
-                if ( slot_nr < 0 || slot_nr >= slots.Count )
-                    return null;
-                SelectedIndex = i;
-                DeselectAllSlots(slots[slot_nr]);
-                slots[slot_nr].MarkAsSelected = true;
-                Camera_Base c = slots[slot_nr].GetCam();
-                if ( c != null && (cameraname == null || c.Name == cameraname) )
-                    return c;
                 return null;
             }
             return null;
@@ -306,15 +296,9 @@ namespace CamDVR.Controls
 
         #region Save & Load
 
-        /// <summary>
-        /// Writes every page, with its set and cameras, into the element "Camera".
-        /// </summary>
         public void FileWrite_SlotSets(MyXML xml)
         {
-            xml.AddElement("Camera");
-            foreach ( SetPage sp in TabPages )
-                sp.Save(xml);
-            xml.EndElement();
+            ((SetPanel) Parent).FileWrite_Cameras(xml, null, "Camera");
         }
 
         public void FileRead_SlotSets(MyXML xml)
@@ -369,9 +353,9 @@ namespace CamDVR.Controls
 
             foreach ( XmlNode node in xml.GiveNodeAndElements(null) )
             {
-                if ( XmlConvert.DecodeName(node.Name) == "*" )
+                if ( node.Name == "*" )
                     MainForm.RemotingPositions = xml.GetContent(node);
-                if ( XmlConvert.DecodeName(node.Name) == "/*" )
+                if ( node.Name == "/*" )
                     MainForm.ChangelogDisplay.Settings = xml.GetContent(node);
             }
 

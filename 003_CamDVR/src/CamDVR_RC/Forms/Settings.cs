@@ -111,23 +111,17 @@ namespace CamDVR_RC.Forms
         #region ip_listview
 
         /// <summary>
-        /// Lists this machine's IPv4 addresses.
+        /// Lists this machine's IPv4 addresses. RefreshIpListView has no body, so the list view is
+        /// never refreshed here.
         /// </summary>
         private void FillIpListView()
         {
-            foreach (string ip in IP_Tools.GetAllIP4AddressesToStrings() ?? new string[0])
+            foreach (string ip in IP_Tools.GetAllIP4AddressesToStrings())
                 this.listView1.Items.Add(ip).SubItems.Add("IPv4");
         }
 
         private void RefreshIpListView()
         {
-            this.listView1.Items.Clear();
-            this.FillIpListView();
-        }
-
-        private void button3_Click(object sender, EventArgs e)
-        {
-            this.RefreshIpListView();
         }
 
         #endregion
