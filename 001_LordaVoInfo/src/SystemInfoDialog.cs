@@ -10,11 +10,18 @@ namespace LordaVo.Info
     {
         private System.Windows.Forms.TextBox textBox_info;
         private SystemInformation m_info;
+        private static bool m_SchonVorhanden;
 
         /// <summary>
         /// True while a dialog is open.
         /// </summary>
-        public static bool SchonVorhanden { get; private set; }
+        public static bool SchonVorhanden
+        {
+            get
+            {
+                return m_SchonVorhanden;
+            }
+        }
 
         /// <param name="title">Program name and version, shown in the title and the info text</param>
         /// <param name="info">The information source; null creates one for the title</param>
@@ -51,13 +58,13 @@ namespace LordaVo.Info
 
         private void SystemInfoDialog_Load(object sender, EventArgs e)
         {
-            SchonVorhanden = true;
+            m_SchonVorhanden = true;
             this.textBox_info.Text = m_info.GetInfo();
         }
 
         private void SystemInfoDialog_FormClosed(object sender, FormClosedEventArgs e)
         {
-            SchonVorhanden = false;
+            m_SchonVorhanden = false;
         }
     }
 }

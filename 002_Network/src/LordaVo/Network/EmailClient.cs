@@ -8,7 +8,13 @@ namespace LordaVo.Network
     /// </summary>
     public class EmailClient
     {
-        public string Name { get; set; }
+        private string m_Name;
+
+        public string Name
+        {
+            get { return m_Name; }
+            set { m_Name = value; }
+        }
 
         public void Save(MyXML xml)
         {

@@ -5,19 +5,29 @@ namespace CamDVR.Common
     /// </summary>
     public class StackType
     {
-        public string Name { get; private set; }
-        public object Default { get; private set; }
+        private string m_name;
+        private object m_default;
+
+        public string Name
+        {
+            get { return m_name; }
+        }
+
+        public object Default
+        {
+            get { return m_default; }
+        }
 
         public StackType(string typeName, string defaultValue)
         {
-            Name = typeName;
-            Default = defaultValue;
+            m_name = typeName;
+            m_default = defaultValue;
         }
 
         public StackType(string typeName, int defaultValue)
         {
-            Name = typeName;
-            Default = defaultValue;
+            m_name = typeName;
+            m_default = defaultValue;
         }
     }
 }

@@ -23,6 +23,7 @@ namespace CamDVR.Controls
         #region internal variables
         private IContainer components;
         private List<Slot> _Slots;
+        private SetValue _Value = new SetValue();
         #endregion
 
         #region Dispose
@@ -126,7 +127,10 @@ namespace CamDVR.Controls
         /// <summary>
         /// The set's parameters and the value types of its slots.
         /// </summary>
-        public SetValue Value { get; private set; } = new SetValue();
+        public SetValue Value
+        {
+            get { return _Value; }
+        }
         #endregion
 
         #region Slots

@@ -15,16 +15,37 @@ namespace LordaVo.Controls
             Yes
         }
 
+        private bool m_keepOnLeaveClosed;
+        private bool m_transparentIcon;
+        private bool m_transparentTitle;
+        private object m_userData;
+
         /// <summary>
         /// Closing only hides the window, so it can be shown again.
         /// </summary>
-        public bool KeepOnLeaveClosed { get; set; }
+        public bool KeepOnLeaveClosed
+        {
+            get { return m_keepOnLeaveClosed; }
+            set { m_keepOnLeaveClosed = value; }
+        }
 
-        public bool TransparentIcon { get; set; }
+        public bool TransparentIcon
+        {
+            get { return m_transparentIcon; }
+            set { m_transparentIcon = value; }
+        }
 
-        public bool TransparentTitle { get; set; }
+        public bool TransparentTitle
+        {
+            get { return m_transparentTitle; }
+            set { m_transparentTitle = value; }
+        }
 
-        public object UserData { get; set; }
+        public object UserData
+        {
+            get { return m_userData; }
+            set { m_userData = value; }
+        }
 
         public event EventHandler DoDeactivate;
 

@@ -9,10 +9,20 @@ namespace LordaVo.Controls
     public class MyPictureBox : PictureBox
     {
         private bool m_blinking = true;
+        private bool m_doRunMonitorThread;
+        private bool m_doUpdateScreen;
 
-        public bool DoRunMonitorThread { get; set; }
+        public bool DoRunMonitorThread
+        {
+            get { return m_doRunMonitorThread; }
+            set { m_doRunMonitorThread = value; }
+        }
 
-        public bool DoUpdateScreen { get; set; }
+        public bool DoUpdateScreen
+        {
+            get { return m_doUpdateScreen; }
+            set { m_doUpdateScreen = value; }
+        }
 
         public new bool DoubleBuffered
         {

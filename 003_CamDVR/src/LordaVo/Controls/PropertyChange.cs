@@ -5,16 +5,30 @@ namespace LordaVo.Controls
     /// </summary>
     public class PropertyChange
     {
-        public object Owner { get; private set; }
+        private object m_owner;
+        private string m_name;
+        private string m_value;
 
-        public string Name { get; private set; }
+        public object Owner
+        {
+            get { return m_owner; }
+        }
 
-        public string Value { get; set; }
+        public string Name
+        {
+            get { return m_name; }
+        }
+
+        public string Value
+        {
+            get { return m_value; }
+            set { m_value = value; }
+        }
 
         public PropertyChange(object owner, string name)
         {
-            Owner = owner;
-            Name = name;
+            m_owner = owner;
+            m_name = name;
         }
     }
 }

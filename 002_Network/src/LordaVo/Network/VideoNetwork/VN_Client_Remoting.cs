@@ -11,20 +11,39 @@ namespace LordaVo.Network.VideoNetwork
     /// </summary>
     public class VN_Client_Remoting
     {
+        #region attributes
         private const string ChannelName = "VN_Client_Remoting";
         private SingletonObject m_remote = null;
+        private string m_ZeilenBereichID;
+        private bool m_BootFileHasChanged;
+        private bool m_DisposeToReconnect;
+        #endregion
 
-        public string ZeilenBereichID { get; set; }
+        #region properties
+        public string ZeilenBereichID
+        {
+            get { return m_ZeilenBereichID; }
+            set { m_ZeilenBereichID = value; }
+        }
 
-        public bool BootFileHasChanged { get; set; }
+        public bool BootFileHasChanged
+        {
+            get { return m_BootFileHasChanged; }
+            set { m_BootFileHasChanged = value; }
+        }
 
-        public bool DisposeToReconnect { get; private set; }
+        public bool DisposeToReconnect
+        {
+            get { return m_DisposeToReconnect; }
+        }
 
         public bool Connected
         {
             get { return m_remote != null; }
         }
+        #endregion
 
+        #region public methods
         /// <summary>
         /// Connects to url (tcp://host:port/ServiceName); true when the server answers "alive".
         /// </summary>
@@ -35,7 +54,7 @@ namespace LordaVo.Network.VideoNetwork
                 if (ChannelServices.GetChannel(ChannelName) == null)
                     ChannelServices.RegisterChannel(new TcpClientChannel(ChannelName, null), false);
                 m_remote = (SingletonObject)Activator.GetObject(typeof(SingletonObject), url);
-                DisposeToReconnect = false;
+                m_DisposeToReconnect = false;
             }
             try
             {
@@ -61,9 +80,11 @@ namespace LordaVo.Network.VideoNetwork
         public void Dispose()
         {
             m_remote = null;
-            DisposeToReconnect = false;
+            m_DisposeToReconnect = false;
         }
+        #endregion
 
+        #region private methods
         private string Call(string command)
         {
             SingletonObject remote = m_remote;
@@ -75,9 +96,10 @@ namespace LordaVo.Network.VideoNetwork
             }
             catch (Exception)
             {
-                DisposeToReconnect = true;
+                m_DisposeToReconnect = true;
                 throw;
             }
         }
+        #endregion
     }
 }

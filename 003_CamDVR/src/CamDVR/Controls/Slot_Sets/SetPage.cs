@@ -36,6 +36,7 @@ namespace CamDVR.Controls.Slot_Sets
         private bool fullscreen;
         private System.ComponentModel.IContainer components;
         private Set_Base set;
+        private int pageNummer;
 
         /// <summary>
         /// Set when the page is added to the tab control.
@@ -76,7 +77,17 @@ namespace CamDVR.Controls.Slot_Sets
         /// <summary>
         /// The page number, set when the page is added.
         /// </summary>
-        public int PageNummer { get; set; }
+        public int PageNummer
+        {
+            get
+            {
+                return pageNummer;
+            }
+            set
+            {
+                pageNummer = value;
+            }
+        }
 
         public int SetID
         {

@@ -8,11 +8,24 @@ namespace LordaVo.Controls.Base
     /// </summary>
     public class PropertyEntry
     {
-        public string Name { get; private set; }
+        private string m_name;
+        private object m_value;
+        private Action<string> m_setter;
 
-        public object Value { get; private set; }
+        public string Name
+        {
+            get { return m_name; }
+        }
 
-        public Action<string> Setter { get; private set; }
+        public object Value
+        {
+            get { return m_value; }
+        }
+
+        public Action<string> Setter
+        {
+            get { return m_setter; }
+        }
 
         public PropertyEntry(string name, object value)
             : this(name, value, null)
@@ -21,9 +34,9 @@ namespace LordaVo.Controls.Base
 
         public PropertyEntry(string name, object value, Action<string> setter)
         {
-            Name = name;
-            Value = value;
-            Setter = setter;
+            m_name = name;
+            m_value = value;
+            m_setter = setter;
         }
     }
 }
