@@ -8,10 +8,13 @@ namespace LordaVo.Info
     /// </summary>
     public class SystemInfoDialog : Form
     {
+        #region attributes
         private System.Windows.Forms.TextBox textBox_info;
         private SystemInformation m_info;
         private static bool m_SchonVorhanden;
+        #endregion
 
+        #region properties
         /// <summary>
         /// True while a dialog is open.
         /// </summary>
@@ -22,7 +25,9 @@ namespace LordaVo.Info
                 return m_SchonVorhanden;
             }
         }
+        #endregion
 
+        #region constructor
         /// <param name="title">Program name and version, shown in the title and the info text</param>
         /// <param name="info">The information source; null creates one for the title</param>
         public SystemInfoDialog(string title, SystemInformation info)
@@ -31,7 +36,9 @@ namespace LordaVo.Info
             InitializeComponent();
             this.Text = title;
         }
+        #endregion
 
+        #region Component Designer generated code
         private void InitializeComponent()
         {
             this.textBox_info = new System.Windows.Forms.TextBox();
@@ -55,7 +62,9 @@ namespace LordaVo.Info
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+        #endregion
 
+        #region Event Handlers
         private void SystemInfoDialog_Load(object sender, EventArgs e)
         {
             m_SchonVorhanden = true;
@@ -66,5 +75,6 @@ namespace LordaVo.Info
         {
             m_SchonVorhanden = false;
         }
+        #endregion
     }
 }

@@ -14,9 +14,12 @@ namespace LordaVo.IO
     /// </summary>
     public class MyXML
     {
+        #region attributes
         private XmlDocument m_doc = new XmlDocument();
         private XmlElement m_current;
+        #endregion
 
+        #region constructor
         public MyXML()
         {
         }
@@ -28,7 +31,9 @@ namespace LordaVo.IO
             m_current.SetAttribute("Version", docVersion);
             m_doc.AppendChild(m_current);
         }
+        #endregion
 
+        #region properties
         public string DocType
         {
             get { return XmlConvert.DecodeName(m_doc.DocumentElement.Name); }
@@ -38,7 +43,9 @@ namespace LordaVo.IO
         {
             get { return m_doc.DocumentElement.GetAttribute("Version"); }
         }
+        #endregion
 
+        #region public methods
         /// <summary>
         /// Appends the element name below the node at parent (null: the current element). The
         /// value is a text, a list of settings entries (each with Name and Value) or null; the
@@ -120,7 +127,9 @@ namespace LordaVo.IO
                     s += n.Value;
             return s;
         }
+        #endregion
 
+        #region private methods
         private XmlNode Find(string path)
         {
             XmlNode node = m_current;
@@ -156,5 +165,6 @@ namespace LordaVo.IO
             }
             return node;
         }
+        #endregion
     }
 }

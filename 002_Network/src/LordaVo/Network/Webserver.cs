@@ -14,19 +14,24 @@ namespace LordaVo.Network
     /// </summary>
     public class Webserver
     {
+        #region attributes
         private HttpListener m_listener = new HttpListener();
         private bool m_CameraControlEnabled = false;
         private bool m_SystemControlEnabled = false;
 
         public string User = "admin";
         public string Password = "";
+        #endregion
 
+        #region constructor
         /// <param name="prefix">z.B. "http://127.0.0.1:8080/"</param>
         public Webserver(string prefix)
         {
             m_listener.Prefixes.Add(prefix);
         }
+        #endregion
 
+        #region start & stop
         public void Start()
         {
             m_listener.Start();
@@ -68,7 +73,9 @@ namespace LordaVo.Network
                 }
             }
         }
+        #endregion
 
+        #region remote control
         /// <summary>
         /// Gets, and with set also sets, whether remote control of the cameras (camera true) or
         /// of the system is enabled.
@@ -97,7 +104,9 @@ namespace LordaVo.Network
             return string.Equals(user, "user=" + User, StringComparison.OrdinalIgnoreCase) &&
                    string.Equals(password, "password=" + Password, StringComparison.OrdinalIgnoreCase);
         }
+        #endregion
 
+        #region send
         public void SendBitmap(Bitmap bmp, HttpListenerResponse resp)
         {
             using (MemoryStream ms = new MemoryStream())
@@ -116,5 +125,6 @@ namespace LordaVo.Network
             resp.ContentLength64 = data.Length;
             resp.OutputStream.Write(data, 0, data.Length);
         }
+        #endregion
     }
 }

@@ -15,11 +15,14 @@ namespace LordaVo.Controls
             Yes
         }
 
+        #region attributes
         private bool m_keepOnLeaveClosed;
         private bool m_transparentIcon;
         private bool m_transparentTitle;
         private object m_userData;
+        #endregion
 
+        #region properties
         /// <summary>
         /// Closing only hides the window, so it can be shown again.
         /// </summary>
@@ -54,14 +57,18 @@ namespace LordaVo.Controls
             get { return FormBorderStyle == FormBorderStyle.None ? TitlebarVisible.No : TitlebarVisible.Yes; }
             set { FormBorderStyle = value == TitlebarVisible.No ? FormBorderStyle.None : FormBorderStyle.Sizable; }
         }
+        #endregion
 
+        #region constructor
         public Fullscreen()
         {
             this.BackColor = System.Drawing.Color.Black;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.Manual;
         }
+        #endregion
 
+        #region On Deactivate, On Closing, On Shown
         protected override void OnDeactivate(EventArgs e)
         {
             base.OnDeactivate(e);
@@ -87,5 +94,6 @@ namespace LordaVo.Controls
             if (TransparentTitle)
                 Text = "";
         }
+        #endregion
     }
 }

@@ -8,10 +8,13 @@ namespace LordaVo.Controls
     /// </summary>
     public class MyPictureBox : PictureBox
     {
+        #region attributes
         private bool m_blinking = true;
         private bool m_doRunMonitorThread;
         private bool m_doUpdateScreen;
+        #endregion
 
+        #region properties
         public bool DoRunMonitorThread
         {
             get { return m_doRunMonitorThread; }
@@ -29,12 +32,16 @@ namespace LordaVo.Controls
             get { return base.DoubleBuffered; }
             set { base.DoubleBuffered = value; }
         }
+        #endregion
 
+        #region constructor
         public MyPictureBox()
         {
             this.SizeMode = PictureBoxSizeMode.Zoom;
         }
+        #endregion
 
+        #region public methods
         /// <summary>
         /// Drops the shown frame, so the box shows its background again.
         /// </summary>
@@ -50,5 +57,6 @@ namespace LordaVo.Controls
         {
             m_blinking = !disable;
         }
+        #endregion
     }
 }

@@ -15,15 +15,20 @@ namespace LordaVo.Controls
             cancel
         }
 
+        #region attributes
         private System.Windows.Forms.Label label_text;
         private System.Windows.Forms.Button button_yes;
         private System.Windows.Forms.Button button_no;
+        #endregion
 
+        #region constructor
         public msg_e()
         {
             InitializeComponent();
         }
+        #endregion
 
+        #region Component Designer generated code
         private void InitializeComponent()
         {
             this.label_text = new System.Windows.Forms.Label();
@@ -68,7 +73,9 @@ namespace LordaVo.Controls
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.ResumeLayout(false);
         }
+        #endregion
 
+        #region public methods
         public static void Show(Exception ex, string caption, string text)
         {
             MessageBox.Show(text + Environment.NewLine + Environment.NewLine + ex.Message, caption,
@@ -93,5 +100,6 @@ namespace LordaVo.Controls
             ret = result == DialogResult.Yes;
             return result == DialogResult.Yes || result == DialogResult.No ? ReturnState.defaultvalue : ReturnState.cancel;
         }
+        #endregion
     }
 }
