@@ -1,3 +1,4 @@
+// Stand-ins for the device control panels: they show the device's name; the Kamera menu entry sends the command.
 using System.Windows.Forms;
 using LordaVo.Network.VideoNetwork;
 
