@@ -8,14 +8,26 @@ namespace LordaVo.Info
     /// </summary>
     public class SystemInfoDialog : Form
     {
+        #region attributes
         private System.Windows.Forms.TextBox textBox_info;
         private SystemInformation m_info;
+        private static bool m_SchonVorhanden;
+        #endregion
 
+        #region properties
         /// <summary>
         /// True while a dialog is open.
         /// </summary>
-        public static bool SchonVorhanden { get; private set; }
+        public static bool SchonVorhanden
+        {
+            get
+            {
+                return m_SchonVorhanden;
+            }
+        }
+        #endregion
 
+        #region constructor
         /// <param name="title">Program name and version, shown in the title and the info text</param>
         /// <param name="info">The information source; null creates one for the title</param>
         public SystemInfoDialog(string title, SystemInformation info)
@@ -24,7 +36,9 @@ namespace LordaVo.Info
             InitializeComponent();
             this.Text = title;
         }
+        #endregion
 
+        #region Component Designer generated code
         private void InitializeComponent()
         {
             this.textBox_info = new System.Windows.Forms.TextBox();
@@ -48,16 +62,19 @@ namespace LordaVo.Info
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+        #endregion
 
+        #region Event Handlers
         private void SystemInfoDialog_Load(object sender, EventArgs e)
         {
-            SchonVorhanden = true;
+            m_SchonVorhanden = true;
             this.textBox_info.Text = m_info.GetInfo();
         }
 
         private void SystemInfoDialog_FormClosed(object sender, FormClosedEventArgs e)
         {
-            SchonVorhanden = false;
+            m_SchonVorhanden = false;
         }
+        #endregion
     }
 }

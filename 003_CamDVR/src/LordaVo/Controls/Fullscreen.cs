@@ -15,16 +15,40 @@ namespace LordaVo.Controls
             Yes
         }
 
+        #region attributes
+        private bool m_keepOnLeaveClosed;
+        private bool m_transparentIcon;
+        private bool m_transparentTitle;
+        private object m_userData;
+        #endregion
+
+        #region properties
         /// <summary>
         /// Closing only hides the window, so it can be shown again.
         /// </summary>
-        public bool KeepOnLeaveClosed { get; set; }
+        public bool KeepOnLeaveClosed
+        {
+            get { return m_keepOnLeaveClosed; }
+            set { m_keepOnLeaveClosed = value; }
+        }
 
-        public bool TransparentIcon { get; set; }
+        public bool TransparentIcon
+        {
+            get { return m_transparentIcon; }
+            set { m_transparentIcon = value; }
+        }
 
-        public bool TransparentTitle { get; set; }
+        public bool TransparentTitle
+        {
+            get { return m_transparentTitle; }
+            set { m_transparentTitle = value; }
+        }
 
-        public object UserData { get; set; }
+        public object UserData
+        {
+            get { return m_userData; }
+            set { m_userData = value; }
+        }
 
         public event EventHandler DoDeactivate;
 
@@ -33,14 +57,18 @@ namespace LordaVo.Controls
             get { return FormBorderStyle == FormBorderStyle.None ? TitlebarVisible.No : TitlebarVisible.Yes; }
             set { FormBorderStyle = value == TitlebarVisible.No ? FormBorderStyle.None : FormBorderStyle.Sizable; }
         }
+        #endregion
 
+        #region constructor
         public Fullscreen()
         {
             this.BackColor = System.Drawing.Color.Black;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.Manual;
         }
+        #endregion
 
+        #region On Deactivate, On Closing, On Shown
         protected override void OnDeactivate(EventArgs e)
         {
             base.OnDeactivate(e);
@@ -66,5 +94,6 @@ namespace LordaVo.Controls
             if (TransparentTitle)
                 Text = "";
         }
+        #endregion
     }
 }

@@ -8,23 +8,40 @@ namespace LordaVo.Controls
     /// </summary>
     public class MyPictureBox : PictureBox
     {
+        #region attributes
         private bool m_blinking = true;
+        private bool m_doRunMonitorThread;
+        private bool m_doUpdateScreen;
+        #endregion
 
-        public bool DoRunMonitorThread { get; set; }
+        #region properties
+        public bool DoRunMonitorThread
+        {
+            get { return m_doRunMonitorThread; }
+            set { m_doRunMonitorThread = value; }
+        }
 
-        public bool DoUpdateScreen { get; set; }
+        public bool DoUpdateScreen
+        {
+            get { return m_doUpdateScreen; }
+            set { m_doUpdateScreen = value; }
+        }
 
         public new bool DoubleBuffered
         {
             get { return base.DoubleBuffered; }
             set { base.DoubleBuffered = value; }
         }
+        #endregion
 
+        #region constructor
         public MyPictureBox()
         {
             this.SizeMode = PictureBoxSizeMode.Zoom;
         }
+        #endregion
 
+        #region public methods
         /// <summary>
         /// Drops the shown frame, so the box shows its background again.
         /// </summary>
@@ -40,5 +57,6 @@ namespace LordaVo.Controls
         {
             m_blinking = !disable;
         }
+        #endregion
     }
 }
