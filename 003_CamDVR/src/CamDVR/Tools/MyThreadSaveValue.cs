@@ -1,4 +1,3 @@
-using System;
 using LordaVo.Tools;
 using System.Drawing;
 using LordaVo.BitmapHelper;
@@ -23,14 +22,12 @@ namespace CamDVR.Tools
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				lock (lockThis)
-					return m_value;
+				return default(T);
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-				lock (lockThis)
-					m_value = value;
+
 			}
 		}
 
@@ -40,11 +37,7 @@ namespace CamDVR.Tools
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Bitmap GetBitmapCopy()
 		{
-			lock (lockThis)
-			{
-				Bitmap bmp = m_value as Bitmap;
-				return bmp == null ? null : new Bitmap(bmp);
-			}
+			return null;
 		}
 
 		/// <summary>
@@ -54,32 +47,32 @@ namespace CamDVR.Tools
 		public bool IsTrue
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { lock (lockThis) return m_value is bool && (bool)(object)m_value; }
+			get { return true; }
 		}
 
 		public bool IsFalse
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { lock (lockThis) return m_value is bool && !(bool)(object)m_value; }
+			get { return true; }
 		}
 
 		public bool IsNull
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { lock (lockThis) return m_value == null; }
+			get { return true; }
 		}
 
 		public bool IsValid
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { lock (lockThis) return IsSet && m_value != null; }
+			get { return true; }
 		}
 
 		// Methods
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public MyThreadSaveValue()
 		{
-			lockThis = new object();
+
 		}
 
 		/// <summary>
@@ -88,29 +81,19 @@ namespace CamDVR.Tools
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public MyThreadSaveValue(T value)
-			: this()
 		{
-			m_value = value;
+
 		}
 
-		/// <summary>
-		/// Disposes the value held, if it is disposable.
-		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void DisposeManaged()
 		{
-			lock (lockThis)
-			{
-				if (m_value is IDisposable)
-					((IDisposable)m_value).Dispose();
-				m_value = default(T);
-			}
+
 		}
 	}
 
 	/// <summary>
-	/// A variant that overrides TheValue: it disposes the value being replaced, if it is
-	/// disposable. It shares the base lock and value field.
+	/// A variant that overrides TheValue. It shares the base lock and value field.
 	/// </summary>
 	public class MyThreadSaveValueDispose<T> : MyThreadSaveValue<T>
 	{
@@ -119,17 +102,12 @@ namespace CamDVR.Tools
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return base.TheValue;
+				return default(T);
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-				lock (lockThis)
-				{
-					if (m_value is IDisposable && !ReferenceEquals(m_value, value))
-						((IDisposable)m_value).Dispose();
-					m_value = value;
-				}
+
 			}
 		}
 

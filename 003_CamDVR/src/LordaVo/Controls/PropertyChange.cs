@@ -1,18 +1,12 @@
 namespace LordaVo.Controls
 {
     /// <summary>
-    /// A new value for the setting Name of Owner.
+    /// A new value for the setting Name.
     /// </summary>
     public class PropertyChange
     {
-        private object m_owner;
         private string m_name;
         private string m_value;
-
-        public object Owner
-        {
-            get { return m_owner; }
-        }
 
         public string Name
         {
@@ -27,7 +21,6 @@ namespace LordaVo.Controls
 
         public PropertyChange(object owner, string name)
         {
-            m_owner = owner;
             m_name = name;
         }
     }
