@@ -409,16 +409,10 @@ namespace LordaVo.Info
                         // The server version is the text after the first space. A line "MyTool
                         // 2.3" gives "2.3".
                         string temp = Line.Substring(Line.IndexOf(' ') + 1); // version from the version server
-                        // The local version is cut to the server version's length before
-                        // comparing. A local version shorter than the server's throws here and is
-                        // reported as not found.
-                        if (temp.Length != tempServerState.Length)
-                            tempServerState = tempServerState.Substring(0, temp.Length);
-                        // Remove(1, 1) drops the second character, usually the separator. Local
-                        // "2.15" against server "2.3" becomes "2.1" against "2.3", so 21 < 23 and
-                        // a newer version is reported.
-                        int i = Convert.ToInt32(tempServerState.Remove(1, 1));
-                        int i1 = Convert.ToInt32(temp.Remove(1, 1));
+                        // The versions are compared part by part as numbers, so local "2.10" is
+                        // newer than server "2.9".
+                        Version i = new Version(tempServerState);
+                        Version i1 = new Version(temp);
                         // An equal version counts as the newest.
                         if (i >= i1)
                         {
@@ -496,8 +490,8 @@ namespace LordaVo.Info
         {
             if (!SystemInfoDialog.SchonVorhanden)
             {
-                SystemInfoDialog info = new SystemInfoDialog(ProgramName + " " + ProgramVersion, null);
-                info.ShowDialog();
+                using (SystemInfoDialog info = new SystemInfoDialog(ProgramName + " " + ProgramVersion, null))
+                    info.ShowDialog();
             }
         }
     }

@@ -27,10 +27,12 @@ namespace LordaVo.Info
             if ((strDriveLetter == "") || (strDriveLetter == null))
                 strDriveLetter = "C";
 
-            ManagementObject disk = new ManagementObject(
-             "win32_logicaldisk.deviceid=\"" + strDriveLetter + ":\"");
-            disk.Get();
-            return disk["VolumeSerialNumber"].ToString();
+            using (ManagementObject disk = new ManagementObject(
+             "win32_logicaldisk.deviceid=\"" + strDriveLetter + ":\""))
+            {
+                disk.Get();
+                return disk["VolumeSerialNumber"].ToString();
+            }
         }
 
         public static string GetMACAddress()
@@ -57,16 +59,18 @@ namespace LordaVo.Info
         {
             string cpuInfo = string.Empty;
             string temp = string.Empty;
-            ManagementClass mc = new ManagementClass("Win32_Processor");
-            ManagementObjectCollection moc = mc.GetInstances();
+            using (ManagementClass mc = new ManagementClass("Win32_Processor"))
+            using (ManagementObjectCollection moc = mc.GetInstances())
             foreach (ManagementObject mo in moc)
             {
                 // Keeps the first processor's ProcessorId, or an empty string when no processor is
-                // listed.
+                // listed. Every instance is disposed.
                 if (cpuInfo == string.Empty)
                 {
                     cpuInfo = mo.Properties["ProcessorId"].Value.ToString();
                 }
+
+                mo.Dispose();
             }
             return cpuInfo;
         }

@@ -194,7 +194,8 @@ namespace LordaVo.Info
       sb.Append( Properties.Resources.Memory + Environment.NewLine );
       sb.Append( Properties.Resources.Free + ": " + FreeRam.Average.ToString( "F2" ) + " MB" );
       if( AvailableRam != 0 )
-        sb.Append( "  " + Properties.Resources.Available + ": " + (AvailableRam/1048576).ToString() + " MB" + Environment.NewLine );
+        sb.Append( "  " + Properties.Resources.Available + ": " + (AvailableRam/1048576).ToString() + " MB" );
+      sb.Append( Environment.NewLine );
       sb.Append( Properties.Resources.Usage + ": " + (MemUsage.Average/(1024*1024)).ToString("F2") + " MB" );
       sb.Append( ",  min: " + (MemUsage.MinAverage/(1024*1024)).ToString("F2") + " MB" );
       sb.Append( ",  max: " + (MemUsage.MaxAverage/(1024*1024)).ToString("F2") + " MB" );
@@ -218,8 +219,9 @@ namespace LordaVo.Info
       {
         // Adds up Capacity in bytes over all memory modules. An error keeps the sum reached so
         // far, or 0 if nothing was read.
-        var instance          = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMemory"); 
-        foreach( ManagementObject mobj in instance.Get() )
+        using( var instance   = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMemory") )
+        using( ManagementObjectCollection moc = instance.Get() )
+        foreach( ManagementObject mobj in moc )
         {
           erg                += Convert.ToInt64(mobj["Capacity"]);
         }
@@ -235,7 +237,8 @@ namespace LordaVo.Info
       if( ht.ContainsKey( objecttype + property ) )
       { 
         var instance          = (ManagementObjectSearcher)ht[objecttype + property]; 
-        foreach( ManagementObject mobj in instance.Get() ) 
+        using( ManagementObjectCollection moc = instance.Get() )
+        foreach( ManagementObject mobj in moc ) 
         {
           var pd              = mobj.Properties[property];
           return pd.Value;
@@ -246,7 +249,8 @@ namespace LordaVo.Info
         // Both arguments are inserted into the WQL text as they are, so they must be plain class
         // and property names.
         var instance          = new ManagementObjectSearcher("SELECT " + property + " FROM " + objecttype); 
-        foreach( ManagementObject mobj in instance.Get() ) 
+        using( ManagementObjectCollection moc = instance.Get() )
+        foreach( ManagementObject mobj in moc ) 
         {
           var pd              = mobj.Properties[property];
           if( pd.Value != null )

@@ -37,13 +37,20 @@ namespace LordaVo.Info
             String line;
             // Lines are joined with no separator and empty lines are dropped, so "a\n\nb" yields
             // "ab".
-            do
+            try
             {
-                line = reader.ReadLine();
-                if (!String.IsNullOrEmpty(line))
-                    content += line;
-            } while (line != null);
-            stream.Close();
+                do
+                {
+                    line = reader.ReadLine();
+                    if (!String.IsNullOrEmpty(line))
+                        content += line;
+                } while (line != null);
+            }
+            finally
+            {
+                stream.Close();
+                client.Dispose();
+            }
             return content;
         }
 
@@ -56,13 +63,20 @@ namespace LordaVo.Info
             String line;
             // Same reading as Download, but each non-empty line becomes its own entry; an empty
             // page gives an empty list.
-            do
+            try
             {
-                line = reader.ReadLine();
-                if (!String.IsNullOrEmpty(line))
-                    content.Add(line);
-            } while (line != null);
-            stream.Close();
+                do
+                {
+                    line = reader.ReadLine();
+                    if (!String.IsNullOrEmpty(line))
+                        content.Add(line);
+                } while (line != null);
+            }
+            finally
+            {
+                stream.Close();
+                client.Dispose();
+            }
             return content;
         }
 

@@ -40,7 +40,11 @@ namespace LordaVo.Info
                     {
                         m_Received(pic);
                     }
+                    else
+                        pic.Dispose();
                 }
+                else
+                    pic.Dispose();
             }
             else
                 NichtGeklappt();
@@ -55,8 +59,12 @@ namespace LordaVo.Info
                 // differ.
                 Bitmap bmp = new Bitmap(300, 200);
                 Graphics bmpGraphics = Graphics.FromImage(bmp);
-                bmpGraphics.FillRectangle(new SolidBrush(Color.BlueViolet), 0, 0, bmp.Width, bmp.Height);
-                bmpGraphics.DrawString("NetCam Simulation " + DateTime.Now.ToLongTimeString(), new Font("Arial", 25), new SolidBrush(Color.White), new RectangleF(0, 0, bmp.Width, bmp.Height));
+                using (SolidBrush back = new SolidBrush(Color.BlueViolet), fore = new SolidBrush(Color.White))
+                using (Font font = new Font("Arial", 25))
+                {
+                    bmpGraphics.FillRectangle(back, 0, 0, bmp.Width, bmp.Height);
+                    bmpGraphics.DrawString("NetCam Simulation " + DateTime.Now.ToLongTimeString(), font, fore, new RectangleF(0, 0, bmp.Width, bmp.Height));
+                }
                 bmpGraphics.Dispose();
                 return bmp;
             }
@@ -78,10 +86,9 @@ namespace LordaVo.Info
                         // as a failure.
                         if ((buffer.Length > 0) && (!m_ignore))
                         {
-                            using (MemoryStream stream = new MemoryStream(buffer))
-                            {
-                                pic = System.Drawing.Image.FromStream(stream);
-                            }
+                            // The stream stays open for the picture's lifetime, as the image
+                            // reads from it when it is drawn or saved.
+                            pic = System.Drawing.Image.FromStream(new MemoryStream(buffer));
                         }
                         return pic;
                     }

@@ -19,8 +19,10 @@ namespace LordaVo.Info
         {
             try
             {
+                // A copy of the decoded picture, as Get closes the stream that the image reads from.
                 if (stream != null)
-                    pic = System.Drawing.Image.FromStream(stream);
+                    using (System.Drawing.Image decoded = System.Drawing.Image.FromStream(stream))
+                        pic = new Bitmap(decoded);
             }
             catch (Exception ex)
             {
@@ -113,6 +115,7 @@ namespace LordaVo.Info
                 {
                     statusCode = ((System.Net.HttpWebResponse)(ex.Response)).StatusCode.ToString();
                     status = ((System.Net.HttpWebResponse)(ex.Response)).StatusDescription.ToString();
+                    ex.Response.Close();
                 }
                 pic = null;
             }

@@ -71,8 +71,9 @@ public class WebDownload
   {
     try
     {
-      // Releases the waiting Download without setting korrekt_beendet, so it returns null. The
-      // reads are stopped only by beenden.
+      // Releases the waiting Download without setting korrekt_beendet, so it returns null, and
+      // stops the reads through beenden.
+      beenden = true;
       allDone.Set();
     }
     catch { }
@@ -109,12 +110,14 @@ public byte[] Download( String url, string username, string password )
     hwr.KeepAlive   = true;
     hwr.Headers.Set( "Pragma", "no-cache" );
 
+    // Reset before the request starts, so a download that completes on the callback thread first
+    // keeps its success.
+    korrekt_beendet    = false;
     IAsyncResult result = request.BeginGetResponse(ResponseCallback, info);
     // The wait fires once, after 120000 ms, and covers only getting the response; reading the body
     // has no time limit.
     ThreadPool.RegisterWaitForSingleObject(result.AsyncWaitHandle, TimeoutCallback, request, DefaultTimeout, true);
 
-    korrekt_beendet    = false;
     // Blocks until a callback or Kill sets allDone.
     allDone.WaitOne();
     // ---------------------------------------

@@ -67,7 +67,7 @@ namespace CamDVR.Tests
             TcpListener server = new TcpListener(IPAddress.Loopback, 8281);
             server.Start();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:8281/");
-            string request = null, newer = null, latest = null;
+            string request = null, newer = null, latest = null, olderTwoDigitMinor = null, newerTwoDigitMajor = null;
             try
             {
                 When<About>(a =>
@@ -78,6 +78,12 @@ namespace CamDVR.Tests
                     Serve(server, "CamDVR_RC 3.0\r\n", r => { });
                     ((Button)C(a, "button_checkforupdates")).PerformClick();
                     latest = C(a, "label_update").Text;
+                    Serve(server, "CamDVR_RC 2.10\r\n", r => { });
+                    ((Button)C(a, "button_checkforupdates")).PerformClick();
+                    olderTwoDigitMinor = C(a, "label_update").Text;
+                    Serve(server, "CamDVR_RC 10.0\r\n", r => { });
+                    ((Button)C(a, "button_checkforupdates")).PerformClick();
+                    newerTwoDigitMajor = C(a, "label_update").Text;
                     a.Close();
                 });
                 Menu(3);
@@ -90,6 +96,8 @@ namespace CamDVR.Tests
             Assert.Equal("GET http://www.vendor.example/versions/versions.txt HTTP/1.1", request);
             Assert.Equal("A newer version is available on www.vendor.example", newer);
             Assert.Equal("You operate the latest version.", latest);
+            Assert.Equal("You operate the latest version.", olderTwoDigitMinor);
+            Assert.Equal("A newer version is available on www.vendor.example", newerTwoDigitMajor);
         }
 
         [Fact]
