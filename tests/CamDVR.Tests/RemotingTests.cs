@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using CamDVR_RC;
 using CamDVR_RC.Properties;
 using LordaVo.Controls;
+using LordaVo.Network;
 using Xunit;
 
 namespace CamDVR.Tests
@@ -43,6 +44,34 @@ namespace CamDVR.Tests
             {
                 form.Close();
                 Settings.Default.Reload();
+            }
+        }
+
+        [Fact]
+        public void PictureClientReportsAFailedLookupAndStartsAfterAFailedStart()
+        {
+            StandIn.Start();
+            MyRemotingClient.Stop();
+            MyRemotingClient.UseDNS = true;
+            MyRemotingClient.DNS = "localhost";
+            MyRemotingClient.Port = 6152;
+            try
+            {
+                Assert.NotEqual("", MyRemotingClient.StartClient());
+                MyRemotingClient.Port = 6150;
+                MyRemotingClient.DNS = "no.such.host.invalid";
+                Assert.Contains("no.such.host.invalid", MyRemotingClient.StartClient());
+                MyRemotingClient.DNS = null;
+                Assert.NotEqual("", MyRemotingClient.StartClient());
+
+                MyRemotingClient.DNS = "localhost";
+                Assert.Equal("", MyRemotingClient.StartClient());
+                Assert.Equal(new[] { 1, 2, 3 }, MyRemotingClient.GetCameraNumbers());
+            }
+            finally
+            {
+                MyRemotingClient.Stop();
+                MyRemotingClient.UseDNS = false;
             }
         }
 

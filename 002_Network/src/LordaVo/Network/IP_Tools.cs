@@ -78,6 +78,9 @@ namespace LordaVo.Network
         public static String GetFirstValidIPAddress()
         {
             IPAddress[] liste = IP_Tools.GetAllIPAddresses();
+            // null when the own host name does not resolve
+            if (liste == null)
+                return String.Empty;
 
             return CheckAddress(liste);
         }

@@ -111,7 +111,8 @@ namespace LordaVo.Network
                 {
                     if ((err = ConnectRemotingServer()) == String.Empty)
                         isRunning = true;
-                    remoteObj.GetCameraNumbers();
+                    if (isRunning)
+                        remoteObj.GetCameraNumbers();
                 }
                 catch (Exception ex)
                 {
@@ -188,7 +189,7 @@ namespace LordaVo.Network
                 remoteObj=(SingletonObject)Activator.GetObject(typeof(SingletonObject),url + "/" + Stuff.ServiceName
                 );
             }
-            catch (System.Net.Sockets.SocketException  ex )
+            catch (System.Exception  ex )
             {
                 ChannelServices.UnregisterChannel(tcpChannel);
                 String err = ex.Message;

@@ -47,16 +47,17 @@ namespace LordaVo.Network
         static void SystemCommand(string command, System.Net.HttpListenerResponse response, Webserver TheServer)
         {
             string[] split;
+            string subcommand;
             try
             {
                 split = command.Split('&');
+                subcommand = split[0].Substring("command=".Length);
             }
             catch (Exception ex)
             {
                 LordaVo.Log.Log.E(LordaVo.Log.Log.ECategory.eNetwork, ex);
                 return;
             }
-            string subcommand = split[0].Substring("command=".Length);
 
             switch (subcommand)
             {
@@ -87,10 +88,12 @@ namespace LordaVo.Network
         {
             int camNumber = -1;
             string[] split;
+            string subcommand;
             try
             {
                 split = command.Split('&');
                 camNumber = Convert.ToInt32(split[0]);
+                subcommand = split[1].Substring("command=".Length);
             }
             catch (Exception ex)
             {
@@ -102,7 +105,6 @@ namespace LordaVo.Network
                 LordaVo.Log.Log.W(LordaVo.Log.Log.ELevel.eInfo, LordaVo.Log.Log.ECategory.eNetwork, "Wrong camera number: " + command);
                 return;
             }
-            string subcommand = split[1].Substring("command=".Length);
 
             switch (subcommand)
             {
