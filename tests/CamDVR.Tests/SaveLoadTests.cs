@@ -32,6 +32,8 @@ namespace CamDVR.Tests
             IP_Camera hof = new IP_Camera { Name = "Hof", CameraNr = 2, Quality = 33 };
             form.SetTabControl.ActiveSet.Slots[0].SetCam(hof);
             ((SetPage)form.SetTabControl.TabPages[0]).Set.Slots[0].SetCam(new Analoge_Camera { Name = "Eingang", CameraNr = 1 });
+            // behind an empty slot
+            ((SetPage)form.SetTabControl.TabPages[0]).Set.Slots[2].SetCam(new IP_Camera { Name = "Garage", CameraNr = 3 });
             form.RemotingPositions = "1:10,20";
             form.SaveAllSetsAndCams(file);
             form.Close();
@@ -48,6 +50,8 @@ namespace CamDVR.Tests
                 Assert.IsType<Set6>(page2);
                 Assert.IsType<Analoge_Camera>(page1.Slots[0].GetCam());
                 Assert.Equal("Eingang", page1.Slots[0].GetCam().Name);
+                Assert.Null(page1.Slots[1].GetCam());
+                Assert.Equal("Garage", page1.Slots[2].GetCam().Name);
                 Camera_Base loaded = page2.Slots[0].GetCam();
                 Assert.Equal(new object[] { "Hof", 2, 33 }, new object[] { loaded.Name, loaded.CameraNr, loaded.Quality });
                 Assert.Equal(1, page2.CntCameras);

@@ -109,7 +109,7 @@ namespace CamDVR.Controls
                 if ( p.X >= tp.Bounds.Left &&
                     p.X <= tp.Bounds.Right &&
                     p.Y >= tp.Bounds.Top &&
-                    p.Y <= tp.Bounds.Height )
+                    p.Y <= tp.Bounds.Bottom )
                 {
                     SelectedIndex = TabPages.IndexOf(tp);
                     break;
@@ -225,7 +225,7 @@ namespace CamDVR.Controls
 
         public SetPanel ActivePanel
         {
-            get { return ActivePage.Parent as SetPanel; }
+            get { return Parent as SetPanel; }
         }
 
         public Set_Base ActiveSet

@@ -252,13 +252,16 @@ namespace CamDVR.Controls
         {
             xml.AddNode(null, "Snap", CntCameras.ToString(), "CntSlots");
 
-            // Indexes slots 0..CntCameras-1, so it assumes all cameras sit in the leading slots;
-            // an empty slot before the last camera would make GetCam() null here.
-            for ( int ii = 0; ii < CntCameras; ii++ )
+            // Writes the occupied slots only; n counts the slot nodes written.
+            int n = 0;
+            for ( int ii = 0; ii < CntSlots; ii++ )
             {
+                if ( Slots[ii].GetCam() == null )
+                    continue;
+                n++;
                 xml.AddNode(null, "Snap", Slots[ii].SlotID, "Slot-ID_Prop");
                 // Snap[0] holds the count, so the slot nodes start at Snap[1].
-                xml.AddNode("Snap[" + (ii + 1) + "]", Slots[ii].GetCam().GetType().Name,
+                xml.AddNode("Snap[" + n + "]", Slots[ii].GetCam().GetType().Name,
                             Slots[ii].GetCam().FileRead_CamSettings, "");
             }
         }

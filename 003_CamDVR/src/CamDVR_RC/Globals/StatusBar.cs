@@ -54,8 +54,8 @@ namespace CamDVR_RC.Globals
 		}
 
 		/// <summary>
-		/// Runs on the "StatusBar" thread and sets the item text from that thread, not the UI
-		/// thread.
+		/// Runs on the "StatusBar" thread and has the UI thread show that thread's name in the
+		/// item.
 		/// </summary>
 		private static void ShowThreadName()
 		{
@@ -64,8 +64,12 @@ namespace CamDVR_RC.Globals
 				// FindItem returns null when no item named "status" exists, which would throw here
 				// and in DoStrip.
 				ToolStripItem item = FindItem(strip, "status");
-				item.Text = "" + Thread.CurrentThread.Name;
-				strip.Refresh();
+				string name = Thread.CurrentThread.Name;
+				strip.BeginInvoke(new MethodInvoker(delegate
+				{
+					item.Text = "" + name;
+					strip.Refresh();
+				}));
 			}
 		}
 
