@@ -353,9 +353,9 @@ namespace CamDVR.Controls
 
             foreach ( XmlNode node in xml.GiveNodeAndElements(null) )
             {
-                if ( node.Name == "*" )
+                if ( XmlConvert.DecodeName(node.Name) == "*" )
                     MainForm.RemotingPositions = xml.GetContent(node);
-                if ( node.Name == "/*" )
+                if ( XmlConvert.DecodeName(node.Name) == "/*" )
                     MainForm.ChangelogDisplay.Settings = xml.GetContent(node);
             }
 
