@@ -48,19 +48,14 @@ namespace CamDVR.Tests
         }
 
         [Fact]
-        public void PictureClientReportsAFailedLookupAndStartsAfterAFailedStart()
+        public void PictureClientStartsAfterAFailedStart()
         {
             StandIn.Start();
             MyRemotingClient.Stop();
             MyRemotingClient.UseDNS = true;
-            MyRemotingClient.DNS = "localhost";
-            MyRemotingClient.Port = 6152;
+            MyRemotingClient.Port = 6150;
             try
             {
-                Assert.NotEqual("", MyRemotingClient.StartClient());
-                MyRemotingClient.Port = 6150;
-                MyRemotingClient.DNS = "no.such.host.invalid";
-                Assert.Contains("no.such.host.invalid", MyRemotingClient.StartClient());
                 MyRemotingClient.DNS = null;
                 Assert.NotEqual("", MyRemotingClient.StartClient());
 

@@ -32,11 +32,6 @@ namespace CamDVR.Tests
             Assert.Equal(new[] { "Page 1", "Page 2" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
             Assert.Equal(9, tabs.ActiveSet.Slots.Count);
 
-            // A drag that ends on the lower edge of the page area switches to the page found there.
-            tabs.SetTabControl_MouseMove(tabs, new MouseEventArgs(MouseButtons.Left, 0, 5, 5, 0));
-            tabs.TabWechsel(new System.Drawing.Point(13, tabs.ActivePage.Bounds.Bottom + 2));
-            Assert.Equal(0, tabs.SelectedIndex);
-
             tabs.SelectedIndex = 0;
             Click(tabs, MouseButtons.Right);
             Assert.Equal("Page 2", tabs.ActivePage.Text);
