@@ -71,8 +71,8 @@ namespace CamDVR_RC
 
         private int SchonGeaendert;
         private List<Fullscreen> Fullscreens;
-        private SetPanel franzl;
-        private Startup2.Program fff;
+        private SetPanel setPanel;
+        private Startup2.Program program;
         private Timer WatchdogTimer;
         public VN_Client_Remoting RemoteClient;
         private TTime readAll;
@@ -119,7 +119,7 @@ namespace CamDVR_RC
             if (disposing)
             {
                 WatchdogTimer.Dispose();
-                fff.Dispose();
+                program.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -133,7 +133,7 @@ namespace CamDVR_RC
         public MainForm (string[] args)
         {
             // Load properties, as simple as that!
-            fff =
+            program =
                 new Startup2.Program(this,
                                      Startup2.Program.
                                          PropertyOptions_EnableDisable.Disable);
@@ -157,10 +157,10 @@ namespace CamDVR_RC
 
             // The Main Panel with the slots
             // The SetPanel is a user control we have created.
-			franzl = new SetPanel(this.RemoteClient);
-            this.Controls.Add(franzl);
-            franzl.BringToFront();
-            SetTabControl = franzl.SetTabControl;
+			setPanel = new SetPanel(this.RemoteClient);
+            this.Controls.Add(setPanel);
+            setPanel.BringToFront();
+            SetTabControl = setPanel.SetTabControl;
             SetTabControl.SelectedIndexChanged += new EventHandler(SetTabControl_SelectedIndexChanged);
             SetTabControl.PageRemoved += new Action<SetPage, int>(SetPage_Removed);
 
@@ -202,9 +202,9 @@ namespace CamDVR_RC
             RemoteClient.ZeilenBereichID = "A";
             letztes_AB = TTime.Now;
 
-            PropertyChange oo = new PropertyChange(null, "AppBase");
-            oo.Value = Application.StartupPath;
-            Properties.Settings.Default.ApplicationUpdate(oo);
+            PropertyChange appBase = new PropertyChange(null, "AppBase");
+            appBase.Value = Application.StartupPath;
+            Properties.Settings.Default.ApplicationUpdate(appBase);
         }
 
         #endregion
@@ -303,11 +303,11 @@ namespace CamDVR_RC
         {
             // The active set is wired before the watchdog starts, so slot click handlers exist
             // before any connect attempt.
-            SelectSet(franzl.ActiveTabSet);
+            SelectSet(setPanel.ActiveTabSet);
             StartWatchdog();
 
-            if (franzl.ActiveSlot() != null)
-                ProcessOldNewSlot(franzl.ActiveSlot(), null);
+            if (setPanel.ActiveSlot() != null)
+                ProcessOldNewSlot(setPanel.ActiveSlot(), null);
 
             labelEx_Remoting_Airbreak_CtrlBrk.Text = RemoteClient.BootFileHasChanged
                                                          ? "REBOOT"
@@ -328,7 +328,7 @@ namespace CamDVR_RC
             menuItem_Datei_Remoting_DeleteCams_Click(this, new EventArgs());
 
             // --- PicBox-Bild von der Externen Bildschirmanzeige abkoppeln ---
-            megagehtwas(franzl, new LordaVo.Controls.Base.PropertyEntry("", false));
+            DetachFullscreens(setPanel, new LordaVo.Controls.Base.PropertyEntry("", false));
         }
 
         #endregion
@@ -437,7 +437,7 @@ namespace CamDVR_RC
                 Camera_Base cam = (Camera_Base)RemotingTypeStruct.CreateBase(RemotingTypeStruct.GetType(parts[1]), null);
                 cam.CameraNr = nr;
                 cam.Name = parts[2];
-                if (franzl.ActiveSet.ConnectNextFreeSlot(cam) == null)
+                if (setPanel.ActiveSet.ConnectNextFreeSlot(cam) == null)
                 {
                     cam.Dispose();
                     break;
@@ -455,7 +455,7 @@ namespace CamDVR_RC
         /// </summary>
         private void menuItem_Datei_Remoting_DeleteCams_Click(object sender, EventArgs e)
         {
-            foreach (Set_Base set in franzl.List_Slots_in_Sets)
+            foreach (Set_Base set in setPanel.List_Slots_in_Sets)
             {
                 foreach (Camera_Base cb in set.Frameset)
                     cb.Dispose();
@@ -486,7 +486,7 @@ namespace CamDVR_RC
 
         private void SetTabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SelectSet(franzl.ActiveTabSet);
+            SelectSet(setPanel.ActiveTabSet);
         }
 
         /// <summary>
@@ -502,32 +502,32 @@ namespace CamDVR_RC
 
         private void ControlChanger1_MenuClick(object sender, EventArgs e)
         {
-            ProcessOldNewSlot(franzl.ActiveTabSet.Slots[0], franzl.ActiveSlot());
+            ProcessOldNewSlot(setPanel.ActiveTabSet.Slots[0], setPanel.ActiveSlot());
         }
 
         private void ControlChanger2_MenuClick(object sender, EventArgs e)
         {
-            ProcessOldNewSlot(franzl.ActiveTabSet.Slots[1], franzl.ActiveSlot());
+            ProcessOldNewSlot(setPanel.ActiveTabSet.Slots[1], setPanel.ActiveSlot());
         }
 
         private void ControlChanger3_MenuClick(object sender, EventArgs e)
         {
-            ProcessOldNewSlot(franzl.ActiveTabSet.Slots[2], franzl.ActiveSlot());
+            ProcessOldNewSlot(setPanel.ActiveTabSet.Slots[2], setPanel.ActiveSlot());
         }
 
         private void ControlChanger4_MenuClick(object sender, EventArgs e)
         {
-            ProcessOldNewSlot(franzl.ActiveTabSet.Slots[3], franzl.ActiveSlot());
+            ProcessOldNewSlot(setPanel.ActiveTabSet.Slots[3], setPanel.ActiveSlot());
         }
 
         private void ControlChanger5_MenuClick(object sender, EventArgs e)
         {
-            ProcessOldNewSlot(franzl.ActiveTabSet.Slots[4], franzl.ActiveSlot());
+            ProcessOldNewSlot(setPanel.ActiveTabSet.Slots[4], setPanel.ActiveSlot());
         }
 
         private void ControlChanger6_MenuClick(object sender, EventArgs e)
         {
-            ProcessOldNewSlot(franzl.ActiveTabSet.Slots[5], franzl.ActiveSlot());
+            ProcessOldNewSlot(setPanel.ActiveTabSet.Slots[5], setPanel.ActiveSlot());
         }
 
         #endregion
@@ -561,7 +561,7 @@ namespace CamDVR_RC
         /// Takes the picture boxes off the fullscreen windows; with the entry's value false the
         /// windows are hidden too.
         /// </summary>
-        private void megagehtwas(SetPanel panel, PropertyEntry entry)
+        private void DetachFullscreens(SetPanel panel, PropertyEntry entry)
         {
             foreach (Fullscreen f in Fullscreens)
             {
@@ -578,7 +578,7 @@ namespace CamDVR_RC
         private void menuItem_Fenster_Click(object sender, EventArgs e)
         {
             Fullscreen fs = (Fullscreen)((ToolStripItem)sender).Tag;
-            Slot slot = franzl.ActiveSlot();
+            Slot slot = setPanel.ActiveSlot();
             if (slot != null && slot.GetCam() != null && slot.GetCam().PictureBox.Parent != fs)
             {
                 foreach (Slot s in GetAllSlots())
@@ -599,91 +599,91 @@ namespace CamDVR_RC
             // Each camera menu item places the control in the active slot and then sends a command
             // made of a type-specific prefix and the slot text; the command depends on the slot
             // text at that moment.
-            franzl.ActiveSlot().SetControl(new Cam_Amob(RemoteClient));
-            RemotingInvoke1("coas " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_Amob(RemoteClient));
+            RemotingInvoke1("coas " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_AMC_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_AMC(RemoteClient));
-            RemotingInvoke1("csmau " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_AMC(RemoteClient));
+            RemotingInvoke1("csmau " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_Imageconsole_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_Imageconsole(RemoteClient));
-            RemotingInvoke1("cici " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_Imageconsole(RemoteClient));
+            RemotingInvoke1("cici " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_Huelle_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_Huelle(RemoteClient));
-            RemotingInvoke1("cphc " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_Huelle(RemoteClient));
+            RemotingInvoke1("cphc " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_Canon_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_Canon(RemoteClient));
-            RemotingInvoke1("ccac " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_Canon(RemoteClient));
+            RemotingInvoke1("ccac " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_Intellizoom_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_Intellizoom(RemoteClient));
-            RemotingInvoke1("cit " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_Intellizoom(RemoteClient));
+            RemotingInvoke1("cit " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_SonyJ_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_SonyJ(RemoteClient));
-            RemotingInvoke1("cssjc " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_SonyJ(RemoteClient));
+            RemotingInvoke1("cssjc " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_Ultimatte_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_Ultimatte(RemoteClient));
-            RemotingInvoke1("cu " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_Ultimatte(RemoteClient));
+            RemotingInvoke1("cu " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_IntellizoomDII_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_IntellizoomDII(RemoteClient));
-            RemotingInvoke1("cid " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_IntellizoomDII(RemoteClient));
+            RemotingInvoke1("cid " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_Amb_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_Amb(RemoteClient));
-            RemotingInvoke1("cabc " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_Amb(RemoteClient));
+            RemotingInvoke1("cabc " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_DisplaySetup_Click(object sender, EventArgs e)
         {
             // The display setup control is placed locally only; no remote command is sent.
-            franzl.ActiveSlot().SetControl(new Cam_DisplaySetup(RemoteClient));
+            setPanel.ActiveSlot().SetControl(new Cam_DisplaySetup(RemoteClient));
         }
 
         private void menuItem_Powerrouter_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_Powerrouter(RemoteClient));
-            RemotingInvoke1("cop " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_Powerrouter(RemoteClient));
+            RemotingInvoke1("cop " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_RPower_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_RPower(RemoteClient));
-            RemotingInvoke1("cpc2 " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_RPower(RemoteClient));
+            RemotingInvoke1("cpc2 " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_Spot_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().SetControl(new Cam_Spot(RemoteClient));
-            RemotingInvoke1("cs1 " + franzl.ActiveSlot().Text);
+            setPanel.ActiveSlot().SetControl(new Cam_Spot(RemoteClient));
+            RemotingInvoke1("cs1 " + setPanel.ActiveSlot().Text);
         }
 
         private void menuItem_ClearSlotText_Click(object sender, EventArgs e)
         {
-            franzl.ActiveSlot().Text = "";
+            setPanel.ActiveSlot().Text = "";
         }
         #endregion
 
@@ -694,7 +694,7 @@ namespace CamDVR_RC
         /// </summary>
         public List<Slot> GetAllSlots()
         {
-            return franzl.SetTabControl.GetSlots();
+            return setPanel.SetTabControl.GetSlots();
         }
 
         #endregion
@@ -711,10 +711,10 @@ namespace CamDVR_RC
                 MyXML xml = new MyXML("Remoting_Client_SlotSets", "3.0");
                 xml.AddNode(null, "MainForm", null, "Settings");
                 xml.AddNode("MainForm", "-", Camera_Base.FileRead_Settings, "Settings");
-                xml.AddNode("MainForm", "-", franzl.FileRead_Settings, "Settings");
+                xml.AddNode("MainForm", "-", setPanel.FileRead_Settings, "Settings");
                 xml.AddNode("MainForm", "-", ChangelogDisplay.Settings, "Settings");
                 xml.AddNode("MainForm", "-", Settings.Default.FileRead_Settings_All, "Settings");
-                franzl.FileWrite_Cameras(xml, null, "Camera");
+                setPanel.FileWrite_Cameras(xml, null, "Camera");
                 // An empty string is written when saving is disabled, so the "*" node is always
                 // present in the file.
                 string s = "";
@@ -762,7 +762,7 @@ namespace CamDVR_RC
                                                                             xml.GiveNode("Camera/" + node.Name +
                                                                                          "[Class=Camera.Camera]")), true,
                                              node, "Settings");
-                    SetControl.SetProperties(franzl.FileWrite_Settings("", xml.GiveNode("SlotSet/" + node.Name)), true,
+                    SetControl.SetProperties(setPanel.FileWrite_Settings("", xml.GiveNode("SlotSet/" + node.Name)), true,
                                              node, "Settings");
                     // Besides loading the settings, this call sets SchonGeaendert through its out
                     // parameter.
@@ -777,9 +777,9 @@ namespace CamDVR_RC
                 // Neue Version des XML-Formates WICHTIG!!!
                 // Früher waren die Cam-Settings auf der gleichen Ebene wie die Settings
                 // Jetzt liegen sie im Camera-Ordner
-                IEnumerator<XmlNode> enqnoe = xml.GiveNodeAndElements("Camera").GetEnumerator();
-                while (enqnoe.MoveNext())
-                    franzl.FileRead_Cameras(enqnoe.Current);
+                IEnumerator<XmlNode> cameraNodes = xml.GiveNodeAndElements("Camera").GetEnumerator();
+                while (cameraNodes.MoveNext())
+                    setPanel.FileRead_Cameras(cameraNodes.Current);
 
                 // Both special nodes are looked up by name among the root elements, so the order
                 // they were saved in does not matter.
@@ -802,7 +802,7 @@ namespace CamDVR_RC
                 Properties.Settings.Default.Client_FormH = Height;
                 Properties.Settings.Default.Client_FormState =
                     (WindowState == FormWindowState.Maximized) ? "MAXIMIZED" : "NORMAL";
-	            SelectSet(franzl.ActiveSet);
+	            SelectSet(setPanel.ActiveSet);
             }
             catch (Exception ee)
             {
@@ -867,15 +867,15 @@ namespace CamDVR_RC
         private void AddSlotContextMenus()
         {
             // Assumes the active set has at least nine slots.
-            franzl.ActiveTabSet.Slots[0].AddContextMenu(slotMenuItem1);
-            franzl.ActiveTabSet.Slots[1].AddContextMenu(slotMenuItem2);
-            franzl.ActiveTabSet.Slots[2].AddContextMenu(slotMenuItem3);
-            franzl.ActiveTabSet.Slots[3].AddContextMenu(slotMenuItem4);
-            franzl.ActiveTabSet.Slots[4].AddContextMenu(slotMenuItem5);
-            franzl.ActiveTabSet.Slots[5].AddContextMenu(slotMenuItem6);
-            franzl.ActiveTabSet.Slots[6].AddContextMenu(slotMenuItem7);
-            franzl.ActiveTabSet.Slots[7].AddContextMenu(slotMenuItem8);
-            franzl.ActiveTabSet.Slots[8].AddContextMenu(slotMenuItem9);
+            setPanel.ActiveTabSet.Slots[0].AddContextMenu(slotMenuItem1);
+            setPanel.ActiveTabSet.Slots[1].AddContextMenu(slotMenuItem2);
+            setPanel.ActiveTabSet.Slots[2].AddContextMenu(slotMenuItem3);
+            setPanel.ActiveTabSet.Slots[3].AddContextMenu(slotMenuItem4);
+            setPanel.ActiveTabSet.Slots[4].AddContextMenu(slotMenuItem5);
+            setPanel.ActiveTabSet.Slots[5].AddContextMenu(slotMenuItem6);
+            setPanel.ActiveTabSet.Slots[6].AddContextMenu(slotMenuItem7);
+            setPanel.ActiveTabSet.Slots[7].AddContextMenu(slotMenuItem8);
+            setPanel.ActiveTabSet.Slots[8].AddContextMenu(slotMenuItem9);
         }
 
         private void DisableSlotMenuItems()
@@ -894,8 +894,8 @@ namespace CamDVR_RC
         private void UpdateStatusBar()
         {
             // Throws if there is no active page.
-            statusLabel_Camera.Text = franzl.ActiveTabSet.ActivePage.ca.Text;
-            statusLabel_Status.Text = franzl.ActiveTabSet.ActivePage.cap.Status;
+            statusLabel_Camera.Text = setPanel.ActiveTabSet.ActivePage.ca.Text;
+            statusLabel_Status.Text = setPanel.ActiveTabSet.ActivePage.cap.Status;
             if (ChangelogDisplay.Display != null)
                 ChangelogDisplay.Display.TopMost = true;
         }
