@@ -894,8 +894,8 @@ namespace CamDVR_RC
         private void UpdateStatusBar()
         {
             // Throws if there is no active page.
-            statusLabel_Camera.Text = setPanel.ActiveTabSet.ActivePage.ca.Text;
-            statusLabel_Status.Text = setPanel.ActiveTabSet.ActivePage.cap.Status;
+            statusLabel_Camera.Text = setPanel.ActiveTabSet.ActivePage.ActiveSlot.Text;
+            statusLabel_Status.Text = setPanel.ActiveTabSet.ActivePage.ActiveSlot.Status;
             if (ChangelogDisplay.Display != null)
                 ChangelogDisplay.Display.TopMost = true;
         }

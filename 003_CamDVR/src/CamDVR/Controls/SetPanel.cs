@@ -101,7 +101,7 @@ namespace CamDVR.Controls
         public Slot ActiveSlot()
         {
             SetPage page = SetTabControl.ActivePage;
-            return page == null ? null : page.ca;
+            return page == null ? null : page.ActiveSlot;
         }
 
         #region Save & Load

@@ -96,9 +96,9 @@ namespace CamDVR.Controls.Slot_Sets
 
         /// <summary>
         /// The active slot of the page: the slot marked as selected, else the first one. Its text
-        /// (ca) and its camera's state (cap) go to the status bar.
+        /// and its camera's state go to the status bar.
         /// </summary>
-        public Slot ca
+        public Slot ActiveSlot
         {
             get
             {
@@ -107,11 +107,6 @@ namespace CamDVR.Controls.Slot_Sets
                         return s;
                 return this.set.Slots.Count > 0 ? this.set.Slots[0] : null;
             }
-        }
-
-        public Slot cap
-        {
-            get { return ca; }
         }
 
         /// <summary>
