@@ -33,7 +33,7 @@ namespace CamDVR.Controls
         private System.Windows.Forms.ToolStripMenuItem menuItem5;
         private System.Windows.Forms.ImageList imageList2;
 
-        public static ToolStripRenderer RenderDelected = new CamDVR.Rendering.Themes.DefaultToolStripRenderer();
+        public static ToolStripRenderer RenderDeselected = new CamDVR.Rendering.Themes.DefaultToolStripRenderer();
         public static ToolStripRenderer RenderSelected = new CamDVR.Rendering.Variants.AltToolStripRenderer();
 
         public bool IsSelected;
@@ -389,7 +389,7 @@ namespace CamDVR.Controls
         {
             // A slot that is not selected gets the default renderer, and a selected slot gets the
             // alternative renderer.
-            toolStrip.Renderer = ((!this.IsSelected) ? Slot.RenderDelected : Slot.RenderSelected);
+            toolStrip.Renderer = ((!this.IsSelected) ? Slot.RenderDeselected : Slot.RenderSelected);
         }
         /// <summary>
         /// Hosts the camera's own picture box in this slot, filling it, and attaches the slot's
