@@ -388,13 +388,12 @@ namespace LordaVo.Info
         /// </summary>
         private void CheckForUpdatesH()
         {
-            string url = URL_versions;
             label_update.Text = String.Empty;
             Boolean found_program = false;
             Boolean this_is_the_newest = false;
             try
             {
-                List<string> Lines = URLDownload.Download2(url);
+                List<string> Lines = URLDownload.Download2(URL_versions);
                 // Spaces and "-TRIAL" are stripped so that "My Tool-TRIAL" matches server lines
                 // beginning with "MyTool".
                 string N = ProgramName.Replace(" ", string.Empty);
@@ -405,16 +404,15 @@ namespace LordaVo.Info
                     if (Line.ToLower().StartsWith(N.ToLower()))
                     {
                         found_program = true;
-                        string tempServerState = ProgramVersion;
                         // The server version is the text after the first space. A line "MyTool
                         // 2.3" gives "2.3".
-                        string temp = Line.Substring(Line.IndexOf(' ') + 1); // version from the version server
+                        string serverVersion = Line.Substring(Line.IndexOf(' ') + 1); // version from the version server
                         // The versions are compared part by part as numbers, so local "2.10" is
                         // newer than server "2.9".
-                        Version i = new Version(tempServerState);
-                        Version i1 = new Version(temp);
+                        Version local = new Version(ProgramVersion);
+                        Version server = new Version(serverVersion);
                         // An equal version counts as the newest.
-                        if (i >= i1)
+                        if (local >= server)
                         {
                             this_is_the_newest = true;
                         }
@@ -471,18 +469,18 @@ namespace LordaVo.Info
         private void DownloadNewContent()
         {
             // The full-version advert is the fallback if no licence flag is set.
-            String BRUSH_instructions = URL_advert_image_full;
+            String advertUrl = URL_advert_image_full;
             if (IsFullversion)
-                BRUSH_instructions = URL_advert_image_full;
+                advertUrl = URL_advert_image_full;
             else if (IsFreeware)
-                BRUSH_instructions = URL_advert_image_freeware;
+                advertUrl = URL_advert_image_freeware;
             else if (IsShareware)
-                BRUSH_instructions = URL_advert_image_shareware;
-            Bitmap brush = (Bitmap)URLGetSofort.GetImage(BRUSH_instructions);
+                advertUrl = URL_advert_image_shareware;
+            Image advert = URLGetSofort.GetImage(advertUrl);
             // A null result leaves the current picture unchanged.
-            if (brush != null)
+            if (advert != null)
             {
-                this.pictureBox1.Image = (Image)brush;
+                this.pictureBox1.Image = advert;
             }
         }
 
