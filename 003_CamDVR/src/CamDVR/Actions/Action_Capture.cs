@@ -51,7 +51,6 @@ namespace CamDVR.Actions
 
 		private Thread m_Thread;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Action_Capture(Camera_Base cam)
 		{
 			m_Camera = cam;
@@ -67,7 +66,6 @@ namespace CamDVR.Actions
 		/// folder becomes the camera's folder in the program folder. TheSaving_Thread is the
 		/// matching thread entry point.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void StartSaving()
 		{
 			lock (lockThis)
@@ -88,7 +86,6 @@ namespace CamDVR.Actions
 		/// <summary>
 		/// Saves each frame handed over by Start while the camera's recording is on.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void TheSaving_Thread()
 		{
 			while (true)
@@ -124,7 +121,6 @@ namespace CamDVR.Actions
 		/// <summary>
 		/// Saves the frame as JPG when that format is chosen; filename is without extension.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SaveBitmap(Bitmap bmp, string filename)
 		{
 			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(filename)));
@@ -139,7 +135,6 @@ namespace CamDVR.Actions
 		/// <summary>
 		/// Hands the frame to the saving thread; a frame it has not saved yet is replaced.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Start(Bitmap bmp)
 		{
 			TheBitmap.TheValue = bmp;
@@ -148,13 +143,11 @@ namespace CamDVR.Actions
 		/// <summary>
 		/// Must mirror Load so a saved capture setup reads back the same.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Save(MyXML xml)
 		{
 
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Load(XmlNode node)
 		{
 

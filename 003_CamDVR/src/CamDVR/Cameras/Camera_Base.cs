@@ -104,7 +104,6 @@ namespace CamDVR.Cameras
 
 		public static Size DefaultResolution = new Size(640, 480);
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Camera_Base()
 		{
 			lockThis = new object();
@@ -262,27 +261,22 @@ namespace CamDVR.Cameras
 
 		public MyPictureBox PictureBox
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return m_PictureBox;
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 				m_PictureBox = value;
 			}
 		}
 
-		// Properties
 		public virtual string Name
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return m_Name;
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 				m_Name = value ?? "";
@@ -294,14 +288,12 @@ namespace CamDVR.Cameras
 		/// </summary>
 		public string DisplayName
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return m_Name != "" ? m_Name : "Camera " + CameraNr;
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal void ResetState()
 		{
 
@@ -310,7 +302,6 @@ namespace CamDVR.Cameras
 		/// <summary>
 		/// The worker thread: asks for a frame every ReceivingInterval_ms while the camera runs.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Work()
 		{
 			while (m_Running)
@@ -325,7 +316,6 @@ namespace CamDVR.Cameras
 		/// Shows the frame in the picture box, on the box's own thread; the frame belongs to the box
 		/// afterwards.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Action_Preview(Bitmap bmp)
 		{
 			MyPictureBox box = m_PictureBox;
@@ -346,7 +336,6 @@ namespace CamDVR.Cameras
 		/// <summary>
 		/// Fetches one frame from the server and hands it on.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void BildEmpfangen()
 		{
 			Bitmap bmp = MyRemotingClient.GetBitmap(Quality, CameraNr, Resolution);
@@ -357,7 +346,6 @@ namespace CamDVR.Cameras
 		/// <summary>
 		/// Goes through the same arrival path as a real frame, but without a real frame source.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void BitmapArrivedSimulieren()
 		{
 
@@ -366,7 +354,6 @@ namespace CamDVR.Cameras
 		/// <summary>
 		/// Virtual, so camera types can handle an arriving frame their own way.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void BitmapArrived(Bitmap bmp)
 		{
 			AktBitmap.TheValue = bmp;
@@ -379,7 +366,6 @@ namespace CamDVR.Cameras
 		/// <summary>
 		/// Saves the latest frame through the capture action.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Capture()
 		{
 			Bitmap bmp = AktBitmap.GetBitmapCopy();
@@ -389,12 +375,10 @@ namespace CamDVR.Cameras
 
 		public string Filename
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return null;
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 
@@ -403,19 +387,16 @@ namespace CamDVR.Cameras
 
 		public virtual bool IsRunning
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return true;
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public string CameraModelToString()
 		{
 			return null;
@@ -425,13 +406,11 @@ namespace CamDVR.Cameras
 		/// <summary>
 		/// Save and Load must keep matching XML names, or saved settings will not load back.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Save(MyXML xml)
 		{
 			
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public bool Load(XmlNode m_doc)
 		{
 			return true;
@@ -440,7 +419,6 @@ namespace CamDVR.Cameras
 		/// <summary>
 		/// Releases managed resources held by this camera.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void DisposeManaged()
 		{
 			StopThread();

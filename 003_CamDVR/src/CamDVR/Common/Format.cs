@@ -11,7 +11,6 @@ namespace CamDVR.Common
 	/// </summary>
 	public class Format
 	{
-		// Fields
 		public bool JPG;
 
 		public bool PNG;
@@ -27,14 +26,11 @@ namespace CamDVR.Common
 		/// </summary>
 		public int Quality;
 
-		// Methods
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Save(MyXML xml)
 		{
 			
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void Load(XmlNode node)
 		{
 			

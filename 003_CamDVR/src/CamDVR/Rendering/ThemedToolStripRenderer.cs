@@ -18,8 +18,6 @@ namespace CamDVR.Rendering
 
 		protected System.Drawing.Color colorEnd;
 
-		// Methods
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void OnRenderToolStripBackground(System.Windows.Forms.ToolStripRenderEventArgs e)
 		{
 			if (e.AffectedBounds.Width == 0 || e.AffectedBounds.Height == 0)

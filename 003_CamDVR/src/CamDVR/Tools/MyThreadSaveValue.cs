@@ -19,12 +19,10 @@ namespace CamDVR.Tools
 
 		public virtual T TheValue
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return default(T);
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 
@@ -34,7 +32,6 @@ namespace CamDVR.Tools
 		/// <summary>
 		/// Hands out a copy, so the caller can use or dispose it without holding the lock.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Bitmap GetBitmapCopy()
 		{
 			return null;
@@ -46,30 +43,24 @@ namespace CamDVR.Tools
 		/// </summary>
 		public bool IsTrue
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return true; }
 		}
 
 		public bool IsFalse
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return true; }
 		}
 
 		public bool IsNull
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return true; }
 		}
 
 		public bool IsValid
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get { return true; }
 		}
 
-		// Methods
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public MyThreadSaveValue()
 		{
 
@@ -79,13 +70,11 @@ namespace CamDVR.Tools
 		/// Starts the holder with an initial value, where the parameterless constructor leaves it
 		/// at default.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public MyThreadSaveValue(T value)
 		{
 
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void DisposeManaged()
 		{
 
@@ -99,19 +88,16 @@ namespace CamDVR.Tools
 	{
 		public override T TheValue
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return default(T);
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
 
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public MyThreadSaveValueDispose()
 		{
 

@@ -33,7 +33,6 @@ namespace CamDVR_RC.Globals
 
 		public static Cursor CursorDrawArea;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static GlobalResources()
 		{
 			// All eight bitmaps are loaded from embedded resources in the static constructor. A

@@ -14,14 +14,12 @@ namespace CamDVR_RC.Properties
 
 		public static Settings Default
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return defaultInstance;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Settings()
 		{
 		}

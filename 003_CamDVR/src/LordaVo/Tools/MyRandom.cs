@@ -10,25 +10,21 @@ namespace LordaVo.Tools
 	{
 		private static Random m_Random;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static int iRandom(int von, int bis)
 		{
 			return 0;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static long lRandom(long von, long bis)
 		{
 			return 0L;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static float fRandom(float von, float bis)
 		{
 			return 0;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static MyRandom()
 		{
 			// Only the low 32 bits of the tick count survive the int cast. Two processes started

@@ -10,18 +10,15 @@ namespace LordaVo.Tools
 	/// </summary>
 	public class MyScreen
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public MyScreen()
 		{
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Size PrimayScreenSize()
 		{
 			return default(Size);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Screen GetSecondaryScreen()
 		{
 			if (!IsMultiMonitor())
@@ -29,19 +26,16 @@ namespace LordaVo.Tools
 			return Screen.AllScreens[Order[1]];
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static bool IsMultiMonitor()
 		{
 			return CntMonitors > 1;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static bool IsPrimaryFirst()
 		{
 			return Screen.AllScreens[0].Primary;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Point CheckPoint(Point p)
 		{
 			return default(Point);
@@ -50,7 +44,6 @@ namespace LordaVo.Tools
 		/// <summary>
 		/// Takes the form to be fitted to the screen area.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void SizeAnpassen(Form f)
 		{
 			
@@ -58,7 +51,6 @@ namespace LordaVo.Tools
 
 		public static System.Drawing.Size AllSize
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return default(System.Drawing.Size);
@@ -68,7 +60,6 @@ namespace LordaVo.Tools
 		/// <summary>
 		/// The argument is a monitor number. Its range is bounded by CntMonitors.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Size SizeMonitor(int nr)
 		{
 			return default(Size);
@@ -76,7 +67,6 @@ namespace LordaVo.Tools
 
 		public static int CntMonitors
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				return Screen.AllScreens.Length;
@@ -88,7 +78,6 @@ namespace LordaVo.Tools
 		/// </summary>
 		public static byte[] Order
 		{
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
 				byte[] order = new byte[CntMonitors];
@@ -109,13 +98,11 @@ namespace LordaVo.Tools
 		/// The inverse of ScreenPos2ActiveDesktop. A point converted one way and then back should
 		/// be unchanged.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Point ActiveDesktopPos2Screen(Point p)
 		{
 			return default(Point);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static Point ScreenPos2ActiveDesktop(Point p)
 		{
 			return default(Point);

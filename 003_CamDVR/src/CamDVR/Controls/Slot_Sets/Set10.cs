@@ -3,7 +3,6 @@ using CamDVR.Properties;
 using CamDVR.Tools;
 using LordaVo.Controls;
 using LordaVo.Tools;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace CamDVR.Controls.Slot_Sets
@@ -33,7 +32,6 @@ namespace CamDVR.Controls.Slot_Sets
 
 		private Controls.Slot slot9;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Set10()
 		{
 			InitializeSlots();
@@ -42,7 +40,6 @@ namespace CamDVR.Controls.Slot_Sets
 		/// <summary>
 		/// Places the slots into the set. It is private, so only this class calls it.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeSlots()
 		{
 			this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();

@@ -38,7 +38,6 @@ namespace CamDVR.Controls.Slot_Sets
 
 		private Slot slot10;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Set8()
 		{
 			InitializeSlots();
@@ -47,7 +46,6 @@ namespace CamDVR.Controls.Slot_Sets
 		/// <summary>
 		/// Assigns the ten slots across the nested panels.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeSlots()
 		{
 			this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();

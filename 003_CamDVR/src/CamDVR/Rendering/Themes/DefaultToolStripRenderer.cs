@@ -5,8 +5,6 @@ namespace CamDVR.Rendering.Themes
 	/// </summary>
 	internal class DefaultToolStripRenderer : CamDVR.Rendering.ThemedToolStripRenderer
 	{
-		// Methods
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public DefaultToolStripRenderer()
 		{
 			colorBegin = System.Drawing.SystemColors.ControlLightLight;

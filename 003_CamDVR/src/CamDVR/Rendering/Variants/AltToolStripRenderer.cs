@@ -5,7 +5,6 @@ namespace CamDVR.Rendering.Variants
 	/// </summary>
 	internal class AltToolStripRenderer : CamDVR.Rendering.ThemedToolStripRenderer
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public AltToolStripRenderer()
 		{
 			colorBegin = System.Drawing.Color.LightSkyBlue;
