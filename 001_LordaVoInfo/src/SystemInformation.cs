@@ -123,15 +123,15 @@ namespace LordaVo.Info
       StringBuilder sb    = new StringBuilder();
       sb.Append( Properties.Resources.Memory +  Environment.NewLine );
       // AvailableRam is 0 when the WMI query found nothing or failed, and then the line is
-      // skipped. Dividing by 1048576 converts bytes to MB.
+      // skipped. Dividing by Constants.MB converts bytes to MB.
       if( AvailableRam != 0 )
-        sb.Append( Properties.Resources.Available + ": " + (AvailableRam/1048576).ToString() + " MB   " );
+        sb.Append( Properties.Resources.Available + ": " + (AvailableRam/Constants.MB).ToString() + " MB   " );
       // Every Average call takes a new sample, so each report also advances the windows and the
       // extremes.
       sb.Append( Properties.Resources.Free + ": " + FreeRam.Average.ToString( "F2" ) + " MB" + Environment.NewLine );
-      sb.Append( Properties.Resources.Usage + ": " + (MemUsage.Average/(1024*1024)).ToString("F2") + " MB" );
-      sb.Append( ",  min: " + (MemUsage.MinAverage/(1024*1024)).ToString("F2") + " MB" );
-      sb.Append( ",  max: " + (MemUsage.MaxAverage/(1024*1024)).ToString("F2") + " MB" );
+      sb.Append( Properties.Resources.Usage + ": " + (MemUsage.Average/Constants.MB).ToString("F2") + " MB" );
+      sb.Append( ",  min: " + (MemUsage.MinAverage/Constants.MB).ToString("F2") + " MB" );
+      sb.Append( ",  max: " + (MemUsage.MaxAverage/Constants.MB).ToString("F2") + " MB" );
       return sb;
     }
     //////////////////////////////////////////////////////////////////////////////////
@@ -194,11 +194,11 @@ namespace LordaVo.Info
       sb.Append( Properties.Resources.Memory + Environment.NewLine );
       sb.Append( Properties.Resources.Free + ": " + FreeRam.Average.ToString( "F2" ) + " MB" );
       if( AvailableRam != 0 )
-        sb.Append( "  " + Properties.Resources.Available + ": " + (AvailableRam/1048576).ToString() + " MB" );
+        sb.Append( "  " + Properties.Resources.Available + ": " + (AvailableRam/Constants.MB).ToString() + " MB" );
       sb.Append( Environment.NewLine );
-      sb.Append( Properties.Resources.Usage + ": " + (MemUsage.Average/(1024*1024)).ToString("F2") + " MB" );
-      sb.Append( ",  min: " + (MemUsage.MinAverage/(1024*1024)).ToString("F2") + " MB" );
-      sb.Append( ",  max: " + (MemUsage.MaxAverage/(1024*1024)).ToString("F2") + " MB" );
+      sb.Append( Properties.Resources.Usage + ": " + (MemUsage.Average/Constants.MB).ToString("F2") + " MB" );
+      sb.Append( ",  min: " + (MemUsage.MinAverage/Constants.MB).ToString("F2") + " MB" );
+      sb.Append( ",  max: " + (MemUsage.MaxAverage/Constants.MB).ToString("F2") + " MB" );
       sb.Append( Environment.NewLine );
       return sb;
     }

@@ -165,8 +165,7 @@ namespace CamDVR_RC
             SetTabControl.PageRemoved += new Action<SetPage, int>(SetPage_Removed);
 
             Fullscreens = new List<Fullscreen>();
-            // Exactly seven fullscreen windows are created; ShowFullscreen also walks indices
-            // 0..6, so both counts must change together.
+            // Exactly seven fullscreen windows are created.
             for (int i = 0; i < 7; i++)
             {
                 Fullscreen f = new Fullscreen
@@ -854,7 +853,7 @@ namespace CamDVR_RC
 
             // The window is matched by reference to find its index; a window not in the list is
             // silently ignored.
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < Fullscreens.Count; i++)
             {
                 if (Fullscreens[i] == fullscreen)
                 {
