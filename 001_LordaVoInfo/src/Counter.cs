@@ -36,7 +36,7 @@ namespace LordaVo.Info
       try
       {
         // If NextValue throws, the catch returns 0 and Abfragen is not advanced.
-        float tmp        = (float) (counter.NextValue() / Teiler);
+        float tmp        = counter.NextValue() / Teiler;
         // The post-increment compares the old count, so the first AverageCnt+1 reads are ignored.
         // With AverageCnt 10, the twelfth read is the first one checked for Min and Max.
         if( Abfragen++ > AverageCnt )

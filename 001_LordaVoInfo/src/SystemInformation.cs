@@ -207,9 +207,9 @@ namespace LordaVo.Info
     {
       // Samples the three counters so the averages keep moving between reports; the values are
       // discarded. MemUsage is not sampled here.
-      var cu               = CPUUsageTotal.Average;
-      cu                   = CPUUsageInstance.Average;
-      var fr               = FreeRam.Average;
+      _                    = CPUUsageTotal.Average;
+      _                    = CPUUsageInstance.Average;
+      _                    = FreeRam.Average;
     }
     //////////////////////////////////////////////////////////////////////////////////
     public long GetAvailablePhysicalMemory()
@@ -263,9 +263,7 @@ namespace LordaVo.Info
       }
       catch{};
       // The fallback is a boxed int 0, not null.
-      var erg                 = new object();
-      erg                     = 0;
-      return erg;
+      return 0;
     }
     //////////////////////////////////////////////////////////////////////////////////
     public int GetCurrentCPUSpeed()

@@ -57,9 +57,7 @@ namespace LordaVo.Info
 			catch {}
 			// Failures return a boxed int 0, never null, so callers cannot tell "no data" from a
 			// real zero.
-			object O=new object();
-			O=0;
-			return O; 
+			return 0;
 				
 		}
 

@@ -66,8 +66,7 @@ namespace LordaVo.Info
     //---------------------------------------
     public float GetSEC()
     {
-      var z = (float)GetMSEC() / 1000.0f;
-      return z;
+      return GetMSEC() / 1000.0f;
     }
     public ulong GetMSEC()
     {

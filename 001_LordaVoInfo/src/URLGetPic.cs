@@ -93,9 +93,8 @@ namespace LordaVo.Info
                         return pic;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string s = ex.Message;
                 }
                 finally
                 {

@@ -24,9 +24,8 @@ namespace LordaVo.Info
                     using (System.Drawing.Image decoded = System.Drawing.Image.FromStream(stream))
                         pic = new Bitmap(decoded);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 pic = null;
             }
             // Set even when decoding fails, so the wait in Get ends as soon as this thread is
@@ -91,8 +90,6 @@ namespace LordaVo.Info
                 req.Timeout = 10000;
                 HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
 
-                string status = resp.StatusDescription;
-
                 stream = resp.GetResponseStream();
                 // Reset and clear pic before starting the thread, so the wait cannot end on an
                 // earlier signal and an unfinished decode returns null, not the previous image.
@@ -108,25 +105,18 @@ namespace LordaVo.Info
             }
             catch (WebException ex)
             {
-                string s = ex.Message;
-                string status;
-                string statusCode;
                 if (ex.Response != null)
                 {
-                    statusCode = ((System.Net.HttpWebResponse)(ex.Response)).StatusCode.ToString();
-                    status = ((System.Net.HttpWebResponse)(ex.Response)).StatusDescription.ToString();
                     ex.Response.Close();
                 }
                 pic = null;
             }
-            catch (IOException ex)
+            catch (IOException)
             {
-                string eString = ex.Message;
                 pic = null;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string eString = ex.Message;
                 pic = null;
             }
             // Null on any failure; no exception leaves this method.

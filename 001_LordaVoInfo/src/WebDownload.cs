@@ -163,11 +163,10 @@ public byte[] Download( String url, string username, string password )
 		  info.ResponseStream     = responseStream;                                          // Store the response stream in DownloadInfo to read the stream asynchronously.
 
       // Pass info.BufferRead to BeginRead. Read data into info.BufferRead		  
-		  IAsyncResult asynchronousResult = responseStream.BeginRead(info.BufferRead, 0, BUFFER_SIZE, ReadCallBack, info);
+		  responseStream.BeginRead(info.BufferRead, 0, BUFFER_SIZE, ReadCallBack, info);
     }
-    catch( Exception e )
+    catch( Exception )
     { 
-      var msg = e.Message;
       // Any failure leaves korrekt_beendet false, so Download returns null.
       allDone.Set();
     }
@@ -216,7 +215,7 @@ public byte[] Download( String url, string username, string password )
         }
 
         // Start another asynchronous read operation, passing the BufferRead array.
-        IAsyncResult asynchronousResult = responseStream.BeginRead( info.BufferRead, 0, BUFFER_SIZE, ReadCallBack, info );
+        responseStream.BeginRead( info.BufferRead, 0, BUFFER_SIZE, ReadCallBack, info );
       }
       else
       {
