@@ -30,8 +30,7 @@ namespace LordaVo.Network
         /// </summary>
         static public IPAddress IPFromString(String addr)
         {
-            IPAddress mm = IPAddress.Parse(addr);
-            return mm;
+            return IPAddress.Parse(addr);
         }
 
 

@@ -41,9 +41,8 @@ namespace LordaVo.Network
                     return m;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String f = ex.Message;
             }
 
             return null;
@@ -55,9 +54,8 @@ namespace LordaVo.Network
             {
                 return remoteObj.GetCameraNumbers();
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                String f = ex.Message;
             }
             return null;
            
@@ -69,9 +67,8 @@ namespace LordaVo.Network
             {
                 return remoteObj.GetCameraName(number);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                String f = ex.Message;
             }
             return String.Empty;
         }
@@ -88,11 +85,10 @@ namespace LordaVo.Network
                 remoteObj.GetCameraNumbers();
                 return true;
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 ChannelServices.UnregisterChannel(tcpChannel);
                 IsRunning = false;
-                String f = ex.Message;
             }
 
             return false;
@@ -192,8 +188,7 @@ namespace LordaVo.Network
             catch (System.Exception  ex )
             {
                 ChannelServices.UnregisterChannel(tcpChannel);
-                String err = ex.Message;
-                return err ;
+                return ex.Message;
             }
             return String.Empty;
         }

@@ -73,7 +73,7 @@ namespace LordaVo.Network
 
                 case "remotecontrol":
                     if (TheServer.IsAuthenticated(split[2], split[3]))
-                        TheServer.GetSetRemoteControlEnabled(false, true, split[1] == "state=1" ? true : false);
+                        TheServer.GetSetRemoteControlEnabled(false, true, split[1] == "state=1");
                     break;
 
                 default:
@@ -149,7 +149,7 @@ namespace LordaVo.Network
 
                 case "remotecontrol":
                     if (TheServer.IsAuthenticated(split[3], split[4]))
-                        TheServer.GetSetRemoteControlEnabled(true, true, split[2] == "state=1" ? true : false);
+                        TheServer.GetSetRemoteControlEnabled(true, true, split[2] == "state=1");
                     break;
 
                 default:
