@@ -223,8 +223,6 @@ namespace CamDVR_RC
             {
                 labelEx_Remoting_Connect.Enabled = true;
                 menuItem_Datei_Remoting_Connect.Enabled = true;
-                labelEx_Remoting_Connect.Enabled = true;
-                menuItem_Datei_Remoting_Connect.Enabled = true;
                 // With auto-reconnect off, a client that was connected on the previous tick and
                 // has now dropped is disposed once; OldConnectState keeps this from repeating on
                 // later ticks.
@@ -286,12 +284,8 @@ namespace CamDVR_RC
             WatchdogTimer.Enabled = true;
 
             // --- Checken, ob das Remoting lebt ---
-            bool client_alive = false;
-
-            // client_alive is always false here, so the first check runs immediately instead of
-            // waiting one full interval.
-            if (!client_alive)
-                WatchdogTimer_Elapsed(this, null);
+            // The first check runs immediately instead of waiting one full interval.
+            WatchdogTimer_Elapsed(this, null);
         }
 
         #endregion

@@ -411,7 +411,7 @@ namespace CamDVR.Cameras
 			
 		}
 
-		public bool Load(XmlNode m_doc)
+		public bool Load(XmlNode node)
 		{
 			return true;
 		}

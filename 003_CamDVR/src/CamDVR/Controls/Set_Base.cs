@@ -268,17 +268,13 @@ namespace CamDVR.Controls
 
         public void Load(XmlNode node)
         {
-            XmlNodeList nl1 = node.SelectNodes("Snap");
+            // Reads the count from the first "Snap" node and connects that many free slots,
+            // passing no camera.
+            int cnt = Convert.ToInt32(node.SelectNodes("Snap")[0].InnerText);
+            for ( int iii = 0; iii < cnt; iii++ )
             {
-                XmlNodeList nl2 = nl1[0].SelectNodes("*");
-                // Reads the count from the first "Snap" node and connects that many free slots,
-                // passing no camera.
-                int cnt = Convert.ToInt32(node.SelectNodes("Snap")[0].InnerText);
-                for ( int iii = 0; iii < cnt; iii++ )
-                {
-                    // Throws if the set runs out of free slots before the count is reached.
-                    int i = ConnectNextFreeSlot(null).SlotID_ConvertToInt();
-                }
+                // Throws if the set runs out of free slots before the count is reached.
+                int i = ConnectNextFreeSlot(null).SlotID_ConvertToInt();
             }
         }
         #endregion

@@ -35,8 +35,7 @@ namespace CamDVR.Tools
 		/// </summary>
 		public static Cursor CursorFromEingebetteteResource(string filename)
 		{
-			Cursor cvCursor = null;
-			return cvCursor;
+			return null;
 		}
 
 		/// <summary>
@@ -86,14 +85,12 @@ namespace CamDVR.Tools
 
 		public static string Encode(string s)
 		{
-			string r = "";
-			return r;
+			return "";
 		}
 
 		public static string Decode(string s)
 		{
-			string r = "";
-			return r;
+			return "";
 		}
 
 
@@ -206,28 +203,22 @@ namespace CamDVR.Tools
 
 		public static string BitmapToString(Bitmap bmp)
 		{
-			string r = "";
-			return r;
+			return "";
 		}
 
 		public static TreeNode FindNode(string name, TreeView treeView)
 		{
-			TreeNode root = null;
-			return root;
+			return null;
 		}
 
 		public static TreeNode FindRecursive(TreeNode node, string name)
 		{
-			TreeNode result;
-			result = null;
-			return result;
+			return null;
 		}
 
 		public static List<TreeNode> GetAllNodes(TreeView t)
 		{
-			List<TreeNode> l = new List<TreeNode>();
-
-			return l;
+			return new List<TreeNode>();
 		}
 
 		private static void CollectNodes(TreeNodeCollection nodes, List<TreeNode> list)
@@ -243,8 +234,7 @@ namespace CamDVR.Tools
 
 		public static string GetLocalizedWeekdayName(DayOfWeek weekday)
 		{
-			string s = "";
-			return s;
+			return "";
 		}
 		// See also System.Globalization.DateTimeFormatInfo.GetAllDateTimePatterns()
 

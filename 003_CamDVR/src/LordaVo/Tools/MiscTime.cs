@@ -92,8 +92,7 @@ namespace LordaVo.Tools
         // String Conversion - TimeSpan
         public static string HMS_ToString(TimeSpan t1, TimeSpan t2)
         {
-            long ltmp = SecDiff(t1, t2);
-            return HMS_ToString(ltmp);
+            return HMS_ToString(SecDiff(t1, t2));
         }
 
         public static string HM_ToString(TimeSpan t1, TimeSpan t2)
@@ -113,7 +112,7 @@ namespace LordaVo.Tools
             // Seconds are zero-padded from the absolute value, for example 3725 s gives "01:02" +
             // ":" + "05".
             return HM_ToString (sec) + ":" +
-                  (((long)Math.Abs(sec % 60)) < 10 ? "0" : "" ) +
+                  (Math.Abs(sec % 60) < 10 ? "0" : "" ) +
                   (Math.Abs(sec) % 60);
         }
     }
