@@ -58,7 +58,6 @@ namespace LordaVo.Info
         public static string GetCPUId()
         {
             string cpuInfo = string.Empty;
-            string temp = string.Empty;
             using (ManagementClass mc = new ManagementClass("Win32_Processor"))
             using (ManagementObjectCollection moc = mc.GetInstances())
             foreach (ManagementObject mo in moc)
