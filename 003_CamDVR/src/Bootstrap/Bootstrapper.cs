@@ -20,14 +20,14 @@ internal partial class Bootstrapper
 		// Keeps one generation of log: the old backup is deleted, then the current log becomes the
 		// backup before the first write.
 		string path = Application.StartupPath + "\\last_errors.log";
-		string path2 = Application.StartupPath + "\\last_errors.log.old";
+		string backupPath = Application.StartupPath + "\\last_errors.log.old";
 		if (File.Exists(path))
 		{
-			if (File.Exists(path2))
+			if (File.Exists(backupPath))
 			{
-				File.Delete(path2);
+				File.Delete(backupPath);
 			}
-			File.Move(path, path2);
+			File.Move(path, backupPath);
 		}
 		ErrorLog.log(StringTable.StringValue01, ErrorLog.Level.Fail | ErrorLog.Level.Success | ErrorLog.Level.Info);
 		try
