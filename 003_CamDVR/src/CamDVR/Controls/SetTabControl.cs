@@ -93,11 +93,11 @@ namespace CamDVR.Controls
         public void TabWechsel(Point p)
         {
             this.Cursor = System.Windows.Forms.Cursors.Arrow;
-            int e = Environment.TickCount;
+            int now = Environment.TickCount;
 
             // Switches tabs only if the mouse-up comes within 10 ms after the last drag move; the
             // second test rejects TickCount wraparound, when the stored tick is ahead of now.
-            if ( (lastMouseMove < (e - 10)) || (lastMouseMove > e) )
+            if ( (lastMouseMove < (now - 10)) || (lastMouseMove > now) )
                 return;
             // Translates the point from control coordinates into the tab pages' parent space, with
             // a fixed 3-pixel offset.
